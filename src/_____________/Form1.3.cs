@@ -1,0 +1,535 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+namespace 家庭用コントローラー変換器
+{
+	[DesignerGenerated]
+	public partial class Form1 : Form
+	{
+		private object copysign;
+		private const int VK_RIGHT = 0x27;
+		private const int VK_3 = 0x33;
+		private const int VK_5 = 0x35;
+		private const int VK_6 = 0x36;
+		private const int VK_D = 0x44;
+		private const int VK_H = 0x48;
+		private const int VK_J = 0x4A;
+		private const int VK_K = 0x4B;
+		private const int VK_M = 0x4D;
+		private const int VK_U = 0x55;
+		private const int VK_W = 0x57;
+		private const int VK_Z = 0x5A;
+		private const int VK_PgDown = 0x22;
+		private const int VK_Home = 0x24;
+		private const int VK_Num2 = 0x62;
+		private const int VK_Num3 = 0x63;
+		private const int VK_Num6 = 0x66;
+		private const int VK_Num9 = 0x69;
+		private const int VK_Num110 = 0x6E;
+		private const int VK_F2 = 0x71;
+		private const int VK_F7 = 0x76;
+		private const int VK_F8 = 0x77;
+		private Form1.JOYINFOEX myjoyEX;
+		internal virtual ComboBox ComboBox5 { get; set; }
+		internal virtual Label Label2 { get; set; }
+		internal virtual ComboBox ComboBox7 { get; set; }
+		internal virtual Label Label6 { get; set; }
+		internal virtual Label Label7 { get; set; }
+		internal virtual ComboBox ComboBox8 { get; set; }
+		internal virtual ComboBox ComboBox9 { get; set; }
+		internal virtual Label Label8 { get; set; }
+		internal virtual ComboBox ComboBox10 { get; set; }
+		internal virtual Label Label9 { get; set; }
+		internal virtual Label Label10 { get; set; }
+		internal virtual Label Label11 { get; set; }
+		internal virtual Label Label12 { get; set; }
+		internal virtual ComboBox ComboBox11 { get; set; }
+		internal virtual ComboBox ComboBox12 { get; set; }
+		internal virtual ComboBox ComboBox13 { get; set; }
+		internal virtual Label Label13 { get; set; }
+		internal virtual Label Label14 { get; set; }
+		internal virtual Label Label15 { get; set; }
+		internal virtual Label Label16 { get; set; }
+		internal virtual Label Label17 { get; set; }
+		internal virtual Label Label18 { get; set; }
+		internal virtual Label Label19 { get; set; }
+		internal virtual Label Label21 { get; set; }
+		internal virtual Label Label22 { get; set; }
+		internal virtual Label Label23 { get; set; }
+		internal virtual Label Label24 { get; set; }
+		internal virtual Label Label25 { get; set; }
+		internal virtual Label Label26 { get; set; }
+		internal virtual Label Label50 { get; set; }
+		internal virtual Label Label51 { get; set; }
+		internal virtual Label Label52 { get; set; }
+		internal virtual Label Label53 { get; set; }
+		internal virtual Label Label54 { get; set; }
+		internal virtual Label Label55 { get; set; }
+		internal virtual Label Label56 { get; set; }
+		internal virtual Label Label57 { get; set; }
+		internal virtual Label Label58 { get; set; }
+		internal virtual Label Label59 { get; set; }
+		internal virtual Label Label60 { get; set; }
+		internal virtual Label Label61 { get; set; }
+		internal virtual Label Label62 { get; set; }
+		internal virtual Label Label63 { get; set; }
+		internal virtual Label Label64 { get; set; }
+		internal virtual Label Label65 { get; set; }
+		internal virtual Label Label66 { get; set; }
+		internal virtual Label Label67 { get; set; }
+		internal virtual Label Label68 { get; set; }
+		internal virtual Label Label69 { get; set; }
+		internal virtual Label Label70 { get; set; }
+		internal virtual Label Label71 { get; set; }
+		internal virtual Label Label72 { get; set; }
+		internal virtual Label Label73 { get; set; }
+		internal virtual Label Label74 { get; set; }
+		internal virtual Label Label75 { get; set; }
+		internal virtual System.Windows.Forms.Timer Timer1 { get; set; }
+		internal virtual Label Label1002 { get; set; }
+		internal virtual Label Label1007 { get; set; }
+		internal virtual Label Label1009 { get; set; }
+		internal virtual Label Label27 { get; set; }
+		internal virtual Label Label28 { get; set; }
+		internal virtual Label Label29 { get; set; }
+		internal virtual Label Label30 { get; set; }
+		internal virtual Label Label31 { get; set; }
+		internal virtual Label Label32 { get; set; }
+		internal virtual Label Label33 { get; set; }
+		internal virtual Label Label34 { get; set; }
+		internal virtual Label Label35 { get; set; }
+		internal virtual Label Label36 { get; set; }
+		internal virtual Label Label37 { get; set; }
+		internal virtual Label Label38 { get; set; }
+		internal virtual ComboBox ComboBox14 { get; set; }
+		internal virtual Label Label39 { get; set; }
+		internal virtual Label Label40 { get; set; }
+		internal virtual Label Label41 { get; set; }
+		internal virtual Label Label42 { get; set; }
+		internal virtual Label Label43 { get; set; }
+		internal virtual Label Label44 { get; set; }
+		internal virtual Label Label45 { get; set; }
+		internal virtual Label Label1 { get; set; }
+		internal virtual ComboBox ComboBox1 { get; set; }
+		internal virtual Label Label3 { get; set; }
+		internal virtual Label Label4 { get; set; }
+		internal virtual Label Label5 { get; set; }
+		internal virtual Label Label20 { get; set; }
+		internal virtual Label Label46 { get; set; }
+		internal virtual Label Label47 { get; set; }
+		internal virtual Label Label48 { get; set; }
+		internal virtual Label Label49 { get; set; }
+		internal virtual Label Label76 { get; set; }
+		internal virtual Label Label77 { get; set; }
+		internal virtual Label Label78 { get; set; }
+		internal virtual Label Label79 { get; set; }
+		internal virtual Label Label1003 { get; set; }
+		internal virtual Label Label1004 { get; set; }
+		internal virtual Label Label1006 { get; set; }
+		internal virtual Button Button1 { get; set; }
+		internal virtual Button Button2 { get; set; }
+		internal virtual Label Label300 { get; set; }
+		internal virtual Label Label81 { get; set; }
+		internal virtual Label Label82 { get; set; }
+		internal virtual Label Label84 { get; set; }
+		internal virtual Label Label89 { get; set; }
+		internal virtual Label Label90 { get; set; }
+		internal virtual Label Label83 { get; set; }
+		internal virtual ComboBox ComboBox4 { get; set; }
+		internal virtual ComboBox ComboBox51 { get; set; }
+		internal virtual ComboBox ComboBox52 { get; set; }
+		internal virtual ComboBox ComboBox53 { get; set; }
+		internal virtual ComboBox ComboBox54 { get; set; }
+		internal virtual ComboBox ComboBox55 { get; set; }
+		internal virtual ComboBox ComboBox56 { get; set; }
+		internal virtual ComboBox ComboBox19 { get; set; }
+		internal virtual Label Label86 { get; set; }
+		internal virtual Label Label87 { get; set; }
+		internal virtual ComboBox ComboBox20 { get; set; }
+		internal virtual ComboBox ComboBox21 { get; set; }
+		internal virtual ComboBox ComboBox22 { get; set; }
+		internal virtual ComboBox ComboBox23 { get; set; }
+		internal virtual ComboBox ComboBox24 { get; set; }
+		internal virtual Label Label91 { get; set; }
+		internal virtual Label Label92 { get; set; }
+		internal virtual Label Label93 { get; set; }
+		internal virtual Label Label94 { get; set; }
+		internal virtual Label Label95 { get; set; }
+		internal virtual Label Label96 { get; set; }
+		internal virtual Label Label97 { get; set; }
+		internal virtual Label Label98 { get; set; }
+		internal virtual Label Label99 { get; set; }
+		internal virtual Label Label100 { get; set; }
+		internal virtual ComboBox ComboBox2 { get; set; }
+		internal virtual Label Label88 { get; set; }
+		internal virtual ComboBox ComboBox3 { get; set; }
+		internal virtual Label Label101 { get; set; }
+		internal virtual Label Label102 { get; set; }
+		internal virtual Label Label103 { get; set; }
+		internal virtual Label Label104 { get; set; }
+		internal virtual Label Label105 { get; set; }
+		internal virtual Label Label107 { get; set; }
+		internal virtual Label Label108 { get; set; }
+		internal virtual Label Label109 { get; set; }
+		internal virtual Label Label111 { get; set; }
+		internal virtual Label Label112 { get; set; }
+		internal virtual TrackBar TrackBar1 { get; set; }
+		internal virtual Label Label113 { get; set; }
+		internal virtual TrackBar TrackBar2 { get; set; }
+		internal virtual TrackBar TrackBar4 { get; set; }
+		internal virtual Label Label115 { get; set; }
+		internal virtual CheckBox CheckBox2 { get; set; }
+		internal virtual CheckBox CheckBox3 { get; set; }
+		internal virtual CheckBox CheckBox4 { get; set; }
+		internal virtual Label Label106 { get; set; }
+		internal virtual Label Label110 { get; set; }
+		internal virtual Label Label114 { get; set; }
+		internal virtual Label Label116 { get; set; }
+		internal virtual Label Label117 { get; set; }
+		internal virtual CheckBox CheckBox5 { get; set; }
+		internal virtual CheckBox CheckBox6 { get; set; }
+		internal virtual ComboBox ComboBox6 { get; set; }
+		internal virtual Label Label166 { get; set; }
+		internal virtual CheckBox CheckBox7 { get; set; }
+		internal virtual Label Label1101 { get; set; }
+		internal virtual Label Label1102 { get; set; }
+		internal virtual RadioButton RadioButton1 { get; set; }
+		internal virtual RadioButton RadioButton2 { get; set; }
+		internal virtual Button Button3 { get; set; }
+		internal virtual CheckBox CheckBox8 { get; set; }
+		internal virtual Label Label85 { get; set; }
+		internal virtual Label Label171 { get; set; }
+		internal virtual PictureBox PictureBox1 { get; set; }
+		internal virtual PictureBox PictureBox2 { get; set; }
+		internal virtual Button Button5 { get; set; }
+		internal virtual Label Label80 { get; set; }
+		internal virtual ComboBox ComboBox15 { get; set; }
+		internal virtual ToolStripMenuItem DisablePS2USBFeedbackToolStripMenuItem { get; set; }
+		internal virtual Label Label118 { get; set; }
+		internal virtual Label Label119 { get; set; }
+		internal virtual Label Label120 { get; set; }
+		internal virtual Label Label121 { get; set; }
+		internal virtual ComboBox ComboBox16 { get; set; }
+		internal virtual ComboBox ComboBox17 { get; set; }
+		internal virtual ComboBox ComboBox18 { get; set; }
+		internal virtual ComboBox ComboBox25 { get; set; }
+		internal virtual ComboBox ComboBox26 { get; set; }
+		internal virtual ComboBox ComboBox27 { get; set; }
+		internal virtual ComboBox ComboBox28 { get; set; }
+		internal virtual ComboBox ComboBox29 { get; set; }
+		internal virtual Label Label122 { get; set; }
+		internal virtual Label Label123 { get; set; }
+		internal virtual Label Label124 { get; set; }
+		internal virtual Label Label125 { get; set; }
+		private void Form1_Load(object sender, EventArgs e)
+		{
+			// The VK_ constants below double as plain pixel coordinates here. VK_RIGHT is 0x27, so
+			// this label sits at x = 39, and VK_Home (0x24) puts other controls at y = 36.
+			// Changing any key code moves every control that borrows it.
+			Label300.Location = new Point(VK_RIGHT, 276);
+			Label2.Location = new Point(19, VK_Home);
+			Label3.Location = new Point(271, VK_Home);
+			Label40.Location = new Point(268, VK_M);
+			ComboBox5.Location = new Point(22, VK_6);
+			Label166.Location = new Point(165, VK_M);
+			Label1.Location = new Point(19, VK_M);
+			ComboBox1.Location = new Point(22, 95);
+			// VK_Num2 is 0x62, so this combo box starts at x = 98, to the right of ComboBox1 at x
+			// = 22 on the same row (y = 95).
+			ComboBox6.Location = new Point(VK_Num2, 95);
+			Label86.Location = new Point(243, VK_Z);
+			Label87.Location = new Point(232, VK_F2);
+			// The two rows of four combo boxes share x = 298, 368, 438 and 508, each 70 pixels
+			// apart. VK_W gives y = 87 for the upper row and VK_Num110 gives y = 110 for the lower
+			// one.
+			ComboBox51.Location = new Point(298, VK_W);
+			ComboBox52.Location = new Point(368, VK_W);
+			ComboBox53.Location = new Point(438, VK_W);
+			ComboBox54.Location = new Point(508, VK_W);
+			ComboBox55.Location = new Point(438, VK_Num110);
+			ComboBox56.Location = new Point(368, VK_Num110);
+			ComboBox15.Location = new Point(508, VK_Num110);
+			ComboBox19.Location = new Point(298, VK_Num110);
+			CheckBox7.Location = new Point(166, VK_F8);
+			Label82.Location = new Point(19, VK_F7);
+			ComboBox16.Location = new Point(20, 163);
+			ComboBox17.Location = new Point(VK_J, 137);
+			ComboBox18.Location = new Point(VK_J, 189);
+			ComboBox25.Location = new Point(128, 163);
+			ComboBox26.Location = new Point(230, 137);
+			Label123.Location = new Point(202, 137);
+			Label124.Location = new Point(202, 163);
+			ComboBox27.Location = new Point(225, 163);
+			Label125.Location = new Point(258, 189);
+			ComboBox28.Location = new Point(199, 189);
+			ComboBox29.Location = new Point(142, 221);
+			Label122.Location = new Point(95, 224);
+			Button2.Location = new Point(22, 218);
+			Label84.Location = new Point(302, 133);
+			Label1006.Location = new Point(302, 154);
+			Label89.Location = new Point(302, 174);
+			Label90.Location = new Point(302, 197);
+			Label101.Location = new Point(414, 133);
+			Label88.Location = new Point(431, 153);
+			Label83.Location = new Point(468, 174);
+			ComboBox3.Location = new Point(508, 133);
+			ComboBox2.Location = new Point(508, 154);
+			ComboBox4.Location = new Point(508, 175);
+			Button1.Location = new Point(520, 218);
+			Label13.Location = new Point(19, 246);
+			Label30.Location = new Point(310, 246);
+			Label14.Location = new Point(17, 261);
+			// This row of labels at y = 261 steps about 17 pixels at a time: VK_PgDown (34), VK_3
+			// (51), VK_D (68), VK_U (85), VK_Num6 (102), VK_F8 (119), then 136 onward as literals.
+			Label15.Location = new Point(VK_PgDown, 261);
+			Label16.Location = new Point(VK_3, 261);
+			Label17.Location = new Point(VK_D, 261);
+			Label18.Location = new Point(VK_U, 261);
+			Label19.Location = new Point(VK_Num6, 261);
+			Label21.Location = new Point(VK_F8, 261);
+			Label22.Location = new Point(136, 261);
+			Label23.Location = new Point(153, 261);
+			Label24.Location = new Point(170, 261);
+			Label25.Location = new Point(187, 261);
+			Label26.Location = new Point(204, 261);
+			Label118.Location = new Point(221, 261);
+			Label119.Location = new Point(238, 261);
+			Label120.Location = new Point(255, 261);
+			Label121.Location = new Point(272, 261);
+			Label27.Location = new Point(310, 261);
+			Label28.Location = new Point(335, 261);
+			Label29.Location = new Point(360, 261);
+			Label33.Location = new Point(393, 246);
+			Label34.Location = new Point(393, 261);
+			Label35.Location = new Point(393, 276);
+			Label36.Location = new Point(413, 246);
+			Label76.Location = new Point(480, 231);
+			Label41.Location = new Point(486, 246);
+			Label79.Location = new Point(439, 261);
+			Label42.Location = new Point(469, 261);
+			Label43.Location = new Point(486, 261);
+			Label45.Location = new Point(503, 261);
+			Label77.Location = new Point(523, 261);
+			Label44.Location = new Point(486, 276);
+			Label78.Location = new Point(480, 291);
+			Label75.Location = new Point(64, 292);
+			Label56.Location = new Point(19, 307);
+			// VK_5 is 0x35, so this column of labels is at x = 53 and steps down 15 pixels per
+			// row, from y = 307 to y = 382.
+			Label50.Location = new Point(VK_5, 307);
+			Label51.Location = new Point(VK_5, 322);
+			Label52.Location = new Point(VK_5, 337);
+			Label53.Location = new Point(VK_5, 352);
+			Label54.Location = new Point(VK_5, 367);
+			Label55.Location = new Point(VK_5, 382);
+			Label74.Location = new Point(VK_K, 307);
+			Label73.Location = new Point(VK_Num9, 307);
+			Label72.Location = new Point(139, 307);
+			Label71.Location = new Point(172, 307);
+			Label70.Location = new Point(204, 307);
+			Label69.Location = new Point(237, 307);
+			Label68.Location = new Point(271, 307);
+			Label67.Location = new Point(303, 307);
+			Label66.Location = new Point(337, 307);
+			Label59.Location = new Point(355, 307);
+			Label65.Location = new Point(374, 307);
+			Label64.Location = new Point(408, 307);
+			Label63.Location = new Point(442, 307);
+			Label62.Location = new Point(476, 307);
+			Label61.Location = new Point(510, 307);
+			Label60.Location = new Point(544, 307);
+			Label57.Location = new Point(204, 337);
+			Label58.Location = new Point(443, 337);
+			Label5.Location = new Point(VK_K, 352);
+			Label20.Location = new Point(VK_K, 367);
+			Label37.Location = new Point(VK_Num9, 352);
+			Label38.Location = new Point(VK_Num9, 367);
+			Label31.Location = new Point(138, 352);
+			Label32.Location = new Point(138, 367);
+			Label47.Location = new Point(172, 352);
+			Label46.Location = new Point(172, 367);
+			Label1002.Location = new Point(211, 352);
+			Label1007.Location = new Point(211, 367);
+			Label4.Location = new Point(273, 352);
+			Label48.Location = new Point(273, 367);
+			Label1009.Location = new Point(315, 352);
+			Label49.Location = new Point(315, 367);
+			Label1101.Location = new Point(459, 352);
+			Label1102.Location = new Point(459, 367);
+			Label1003.Location = new Point(520, 352);
+			Label1004.Location = new Point(520, 367);
+			Label96.Location = new Point(VK_K, 394);
+			Label81.Location = new Point(133, 394);
+			Label97.Location = new Point(211, 394);
+			Label98.Location = new Point(265, 394);
+			Label99.Location = new Point(304, 394);
+			Label100.Location = new Point(341, 394);
+			Label85.Location = new Point(374, 394);
+			Label171.Location = new Point(413, 394);
+			RadioButton1.Location = new Point(462, 385);
+			RadioButton2.Location = new Point(523, 385);
+			Button3.Location = new Point(462, 404);
+			Label80.Location = new Point(19, 409);
+			Label102.Location = new Point(19, 424);
+			Label103.Location = new Point(VK_K, 424);
+			Label104.Location = new Point(VK_F8, 424);
+			Label105.Location = new Point(163, 424);
+			Label109.Location = new Point(203, 424);
+			Label111.Location = new Point(261, 424);
+			Label107.Location = new Point(292, 424);
+			Label108.Location = new Point(351, 424);
+			Label112.Location = new Point(12, 449);
+			Label113.Location = new Point(12, 482);
+			Label115.Location = new Point(12, 512);
+			Label106.Location = new Point(12, 542);
+			Label110.Location = new Point(124, 542);
+			Label114.Location = new Point(244, 542);
+			Label116.Location = new Point(356, 542);
+			Label117.Location = new Point(481, 542);
+			// VK_H is 0x48, so all three track bars start at x = 72. They line up with the labels
+			// at x = 12 on the same y values.
+			TrackBar1.Location = new Point(VK_H, 449);
+			TrackBar2.Location = new Point(VK_H, 482);
+			TrackBar4.Location = new Point(VK_H, 512);
+			CheckBox2.Location = new Point(209, 512);
+			CheckBox5.Location = new Point(276, 512);
+			CheckBox6.Location = new Point(333, 512);
+			CheckBox8.Location = new Point(390, 512);
+			CheckBox3.Location = new Point(447, 512);
+			CheckBox4.Location = new Point(525, 512);
+			PictureBox1.Location = new Point(615, VK_Home);
+			PictureBox2.Location = new Point(615, VK_Home);
+			Button5.Location = new Point(615, 332);
+			Label6.Location = new Point(19, 133);
+			Label7.Location = new Point(59, 133);
+			// VK_Num3 is 0x63, so this column is at x = 99. That fills the 40-pixel grid 19, 59,
+			// 99, 139, 179, 219, 259 used by the labels and combo boxes below.
+			Label8.Location = new Point(VK_Num3, 133);
+			Label9.Location = new Point(139, 133);
+			Label10.Location = new Point(179, 133);
+			Label11.Location = new Point(219, 133);
+			Label12.Location = new Point(259, 133);
+			Label39.Location = new Point(219, 200);
+			Label91.Location = new Point(19, 200);
+			Label92.Location = new Point(59, 200);
+			Label93.Location = new Point(VK_Num3, 200);
+			Label94.Location = new Point(139, 200);
+			Label95.Location = new Point(179, 200);
+			ComboBox7.Location = new Point(19, 151);
+			ComboBox8.Location = new Point(59, 151);
+			ComboBox9.Location = new Point(VK_Num3, 151);
+			ComboBox10.Location = new Point(139, 151);
+			ComboBox11.Location = new Point(179, 151);
+			ComboBox12.Location = new Point(219, 151);
+			ComboBox13.Location = new Point(259, 151);
+			ComboBox14.Location = new Point(219, 177);
+			ComboBox20.Location = new Point(19, 177);
+			ComboBox21.Location = new Point(59, 177);
+			ComboBox22.Location = new Point(VK_Num3, 177);
+			ComboBox23.Location = new Point(139, 177);
+			ComboBox24.Location = new Point(179, 177);
+			// These controls are positioned above and then hidden, so they keep their coordinates
+			// if something later makes them visible.
+			ComboBox16.Visible = false;
+			ComboBox17.Visible = false;
+			ComboBox18.Visible = false;
+			ComboBox25.Visible = false;
+			ComboBox26.Visible = false;
+			ComboBox27.Visible = false;
+			ComboBox28.Visible = false;
+			ComboBox29.Visible = false;
+			Label122.Visible = false;
+			Label123.Visible = false;
+			Label124.Visible = false;
+			Label125.Visible = false;
+			// Registry.GetValue returns null when the key is missing, and the default passed here
+			// is also null. A first run with no saved settings therefore reaches the final else
+			// branches below.
+			object objectValue = RuntimeHelpers.GetObjectValue(家庭用コントローラー変換器.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "LG", null));
+			object objectValue2 = RuntimeHelpers.GetObjectValue(家庭用コントローラー変換器.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "DisableUSBFB", null));
+			// LG selects the language. Only the value 2 chooses English. A value of 1, a missing
+			// value, or anything else falls back to Japanese.
+			if (Operators.ConditionalCompareObjectEqual(objectValue, 1, false))
+			{
+				// The menu click handler is reused, with the load event's sender and args, so
+				// startup applies the language through the same path as a user's menu choice.
+				this.日本語JAToolStripMenuItem_Click(RuntimeHelpers.GetObjectValue(sender), e);
+			}
+			else if (Operators.ConditionalCompareObjectEqual(objectValue, 2, false))
+			{
+				this.EnglishENToolStripMenuItem_Click(RuntimeHelpers.GetObjectValue(sender), e);
+			}
+			else
+			{
+				this.日本語JAToolStripMenuItem_Click(RuntimeHelpers.GetObjectValue(sender), e);
+			}
+			// DisableUSBFB is compared as the text "True" or "False". Any other value, or no value
+			// at all, leaves the menu item unchecked.
+			if (Operators.ConditionalCompareObjectEqual(objectValue2, "True", false))
+			{
+				this.DisablePS2USBFeedbackToolStripMenuItem.Checked = true;
+			}
+			else if (Operators.ConditionalCompareObjectEqual(objectValue2, "False", false))
+			{
+				this.DisablePS2USBFeedbackToolStripMenuItem.Checked = false;
+			}
+			else
+			{
+				this.DisablePS2USBFeedbackToolStripMenuItem.Checked = false;
+			}
+			// Reading My.MyProject.Forms.Form3 creates that form's default instance if none exists
+			// yet. When its Label2 text differs from copysign, the exB value is written as "Z" and
+			// the title shows debug mode; otherwise exB is written as "A". exB is rewritten on
+			// every load.
+			if (Conversions.ToBoolean(Operators.NotObject(Operators.CompareObjectEqual(家庭用コントローラー変換器.My.MyProject.Forms.Form3.Label2.Text, this.copysign, false))))
+			{
+				家庭用コントローラー変換器.My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "exB", "Z");
+				base.Text = "電車でGo！コントローラー変換器--デバッグモード--";
+			}
+			else
+			{
+				家庭用コントローラー変換器.My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "exB", "A");
+			}
+			// The form height is fixed here, after all the positions above are set.
+			this.Height = 480;
+			// PictureBox2 is reparented into PictureBox1, so its Location becomes relative to
+			// PictureBox1. This step must come before the two subtractions below.
+			this.PictureBox1.Controls.Add(this.PictureBox2);
+			// Both boxes were placed at (615, 36). Subtracting the parent's position gives 36 - 36
+			// = 0 and 615 - 615 = 0, so PictureBox2 sits at the parent's top-left corner instead
+			// of being pushed (615, 36) further inside it.
+			this.PictureBox2.Top -= this.PictureBox1.Top;
+			this.PictureBox2.Left -= this.PictureBox1.Left;
+			// The size and flags of the joystick info struct are filled in before the timer
+			// starts. Timer1's ticks run on the UI thread only after Load returns, so every poll
+			// sees these values already set.
+			this.myjoyEX.dwSize = 64;
+			this.myjoyEX.dwFlags = 0xFF;
+			// An interval of 1 ms asks for the fastest polling. A Windows Forms timer cannot
+			// actually fire that often, so the real rate is set by the system timer resolution.
+			this.Timer1.Interval = 1;
+			this.Timer1.Start();
+			// This switch is process-wide. From here on, no control in the application raises an
+			// exception when touched from a thread other than the one that created it.
+			Control.CheckForIllegalCrossThreadCalls = false;
+			// These default selections are applied after the language handlers ran, so they
+			// replace any text those handlers may have put in these combo boxes.
+			this.ComboBox2.Text = "0";
+			this.ComboBox3.Text = "強";
+			this.ComboBox4.Text = "4-Type2";
+			this.ComboBox6.Text = "PS1/N64/SS/DC";
+			this.ComboBox14.Text = "OFF";
+			this.ComboBox15.Text = "PRESS";
+			// The width is set last, after the height and layout, so the form ends up at 600 by
+			// 480.
+			this.Width = 600;
+			// The subscription is added each time Load runs, and the static event keeps a
+			// reference to this form until the application exits.
+			Application.ApplicationExit += this.Application_ApplicationExit;
+		}
+	}
+}
