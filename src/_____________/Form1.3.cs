@@ -4,36 +4,13 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Windows.Forms;
 namespace 家庭用コントローラー変換器
 {
-	[DesignerGenerated]
 	public partial class Form1 : Form
 	{
-		private object copysign;
-		private const int VK_RIGHT = 0x27;
-		private const int VK_3 = 0x33;
-		private const int VK_5 = 0x35;
-		private const int VK_6 = 0x36;
-		private const int VK_D = 0x44;
-		private const int VK_H = 0x48;
-		private const int VK_J = 0x4A;
-		private const int VK_K = 0x4B;
-		private const int VK_M = 0x4D;
-		private const int VK_U = 0x55;
-		private const int VK_W = 0x57;
-		private const int VK_Z = 0x5A;
-		private const int VK_PgDown = 0x22;
-		private const int VK_Home = 0x24;
-		private const int VK_Num2 = 0x62;
-		private const int VK_Num3 = 0x63;
-		private const int VK_Num6 = 0x66;
-		private const int VK_Num9 = 0x69;
-		private const int VK_Num110 = 0x6E;
-		private const int VK_F2 = 0x71;
-		private const int VK_F7 = 0x76;
-		private const int VK_F8 = 0x77;
-		private Form1.JOYINFOEX myjoyEX;
 		internal virtual ComboBox ComboBox5 { get; set; }
 		internal virtual Label Label2 { get; set; }
 		internal virtual ComboBox ComboBox7 { get; set; }
@@ -169,13 +146,10 @@ namespace 家庭用コントローラー変換器
 		internal virtual ComboBox ComboBox3 { get; set; }
 		internal virtual Label Label101 { get; set; }
 		internal virtual Label Label102 { get; set; }
-		internal virtual Label Label103 { get; set; }
 		internal virtual Label Label104 { get; set; }
-		internal virtual Label Label105 { get; set; }
 		internal virtual Label Label107 { get; set; }
 		internal virtual Label Label108 { get; set; }
 		internal virtual Label Label109 { get; set; }
-		internal virtual Label Label111 { get; set; }
 		internal virtual Label Label112 { get; set; }
 		internal virtual TrackBar TrackBar1 { get; set; }
 		internal virtual Label Label113 { get; set; }
@@ -225,6 +199,447 @@ namespace 家庭用コントローラー変換器
 		internal virtual Label Label123 { get; set; }
 		internal virtual Label Label124 { get; set; }
 		internal virtual Label Label125 { get; set; }
+		internal virtual BackgroundWorker BackgroundWorker1 { get; set; }
+		internal virtual MenuStrip MenuStrip1 { get; set; }
+		internal virtual ToolStripMenuItem ELECOMJCPS101USVToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem PSELECOMToolStripMenuItem { get; set; }
+		internal virtual BackgroundWorker BackgroundWorker2 { get; set; }
+		internal virtual ToolStripMenuItem デバッグメニューToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem 山陽新幹線LEDテストToolStripMenuItem { get; set; }
+		internal virtual TextBox TextBox1 { get; set; }
+		internal virtual TextBox TextBox2 { get; set; }
+		internal virtual ToolStripMenuItem アナザーコードToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem アナザーコードIIToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem アナザーコードIIIToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem PSBuffaloToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem LED倍率ToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem ノッチテストToolStripMenuItem { get; set; }
+		internal virtual ToolTip ToolTip1 { get; set; }
+		internal virtual ToolStripMenuItem LanguageToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem 日本語JAToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem EnglishENToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem ブレーキメーター表示ToolStripMenuItem { get; set; }
+		internal virtual TrackBar TrackBar3 { get; set; }
+		internal virtual Button Button4 { get; set; }
+		internal virtual Label HIDLabel1 { get; set; }
+		internal virtual Label Label168 { get; set; }
+		internal virtual ToolStripMenuItem SettingToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem KeyboardSettingToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem WinJoystickToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem PSToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem HelpToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem AboutConverterToolStripMenuItem { get; set; }
+		internal virtual CheckBox CheckBox1 { get; set; }
+		internal virtual ToolStripMenuItem FinalYamanoTASCToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem LimiterReleaseToolStripMenuItem { get; set; }
+		internal virtual ToolStripMenuItem TASCONOFFToolStripMenuItem { get; set; }
+		[DebuggerStepThrough]
+		private void InitializeComponent()
+		{
+			components = new Container();
+			ComboBox5 = new ComboBox();
+			Label2 = new Label();
+			ComboBox7 = new ComboBox();
+			Label6 = new Label();
+			Label7 = new Label();
+			ComboBox8 = new ComboBox();
+			ComboBox9 = new ComboBox();
+			Label8 = new Label();
+			ComboBox10 = new ComboBox();
+			Label9 = new Label();
+			Label10 = new Label();
+			Label11 = new Label();
+			Label12 = new Label();
+			ComboBox11 = new ComboBox();
+			ComboBox12 = new ComboBox();
+			ComboBox13 = new ComboBox();
+			Label13 = new Label();
+			Label14 = new Label();
+			Label15 = new Label();
+			Label16 = new Label();
+			Label17 = new Label();
+			Label18 = new Label();
+			Label19 = new Label();
+			Label21 = new Label();
+			Label22 = new Label();
+			Label23 = new Label();
+			Label24 = new Label();
+			Label25 = new Label();
+			Label26 = new Label();
+			Label50 = new Label();
+			Label51 = new Label();
+			Label52 = new Label();
+			Label53 = new Label();
+			Label54 = new Label();
+			Label55 = new Label();
+			Label56 = new Label();
+			Label57 = new Label();
+			Label58 = new Label();
+			Label59 = new Label();
+			Label60 = new Label();
+			Label61 = new Label();
+			Label62 = new Label();
+			Label63 = new Label();
+			Label64 = new Label();
+			Label65 = new Label();
+			Label66 = new Label();
+			Label67 = new Label();
+			Label68 = new Label();
+			Label69 = new Label();
+			Label70 = new Label();
+			Label71 = new Label();
+			Label72 = new Label();
+			Label73 = new Label();
+			Label74 = new Label();
+			Label75 = new Label();
+			Timer1 = new System.Windows.Forms.Timer(components);
+			Label1002 = new Label();
+			Label1007 = new Label();
+			Label1009 = new Label();
+			BackgroundWorker1 = new BackgroundWorker();
+			Label27 = new Label();
+			Label28 = new Label();
+			Label29 = new Label();
+			Label30 = new Label();
+			Label31 = new Label();
+			Label32 = new Label();
+			Label33 = new Label();
+			Label34 = new Label();
+			Label35 = new Label();
+			Label36 = new Label();
+			Label37 = new Label();
+			Label38 = new Label();
+			ComboBox14 = new ComboBox();
+			Label39 = new Label();
+			Label40 = new Label();
+			Label41 = new Label();
+			Label42 = new Label();
+			Label43 = new Label();
+			Label44 = new Label();
+			Label45 = new Label();
+			Label1 = new Label();
+			ComboBox1 = new ComboBox();
+			Label3 = new Label();
+			Label4 = new Label();
+			Label5 = new Label();
+			Label20 = new Label();
+			Label46 = new Label();
+			Label47 = new Label();
+			Label48 = new Label();
+			Label49 = new Label();
+			Label76 = new Label();
+			Label77 = new Label();
+			Label78 = new Label();
+			Label79 = new Label();
+			Label1003 = new Label();
+			Label1004 = new Label();
+			Label1006 = new Label();
+			Button1 = new Button();
+			Button2 = new Button();
+			Label300 = new Label();
+			Label81 = new Label();
+			Label82 = new Label();
+			Label84 = new Label();
+			Label89 = new Label();
+			Label90 = new Label();
+			Label83 = new Label();
+			ComboBox4 = new ComboBox();
+			ComboBox51 = new ComboBox();
+			ComboBox52 = new ComboBox();
+			ComboBox53 = new ComboBox();
+			ComboBox54 = new ComboBox();
+			ComboBox56 = new ComboBox();
+			ComboBox55 = new ComboBox();
+			ComboBox19 = new ComboBox();
+			Label86 = new Label();
+			Label87 = new Label();
+			ComboBox20 = new ComboBox();
+			ComboBox21 = new ComboBox();
+			ComboBox22 = new ComboBox();
+			ComboBox23 = new ComboBox();
+			ComboBox24 = new ComboBox();
+			Label91 = new Label();
+			Label92 = new Label();
+			Label93 = new Label();
+			Label94 = new Label();
+			Label95 = new Label();
+			Label96 = new Label();
+			Label97 = new Label();
+			Label98 = new Label();
+			Label99 = new Label();
+			Label100 = new Label();
+			ComboBox2 = new ComboBox();
+			Label88 = new Label();
+			MenuStrip1 = new MenuStrip();
+			ELECOMJCPS101USVToolStripMenuItem = new ToolStripMenuItem();
+			PSELECOMToolStripMenuItem = new ToolStripMenuItem();
+			BackgroundWorker2 = new BackgroundWorker();
+			ComboBox3 = new ComboBox();
+			Label101 = new Label();
+			Label102 = new Label();
+			Label103 = new Label();
+			Label104 = new Label();
+			Label105 = new Label();
+			Label107 = new Label();
+			Label108 = new Label();
+			Label109 = new Label();
+			Label111 = new Label();
+			デバッグメニューToolStripMenuItem = new ToolStripMenuItem();
+			山陽新幹線LEDテストToolStripMenuItem = new ToolStripMenuItem();
+			Label112 = new Label();
+			TrackBar1 = new TrackBar();
+			Label113 = new Label();
+			TrackBar2 = new TrackBar();
+			TrackBar4 = new TrackBar();
+			Label115 = new Label();
+			CheckBox2 = new CheckBox();
+			CheckBox3 = new CheckBox();
+			CheckBox4 = new CheckBox();
+			Label106 = new Label();
+			Label110 = new Label();
+			Label114 = new Label();
+			Label116 = new Label();
+			Label117 = new Label();
+			CheckBox5 = new CheckBox();
+			CheckBox6 = new CheckBox();
+			ComboBox6 = new ComboBox();
+			Label166 = new Label();
+			TextBox1 = new TextBox();
+			TextBox2 = new TextBox();
+			CheckBox7 = new CheckBox();
+			アナザーコードToolStripMenuItem = new ToolStripMenuItem();
+			アナザーコードIIToolStripMenuItem = new ToolStripMenuItem();
+			アナザーコードIIIToolStripMenuItem = new ToolStripMenuItem();
+			Label1101 = new Label();
+			Label1102 = new Label();
+			RadioButton1 = new RadioButton();
+			RadioButton2 = new RadioButton();
+			Button3 = new Button();
+			PSBuffaloToolStripMenuItem = new ToolStripMenuItem();
+			LED倍率ToolStripMenuItem = new ToolStripMenuItem();
+			ToolStripMenuItem2 = new ToolStripMenuItem();
+			ToolStripMenuItem3 = new ToolStripMenuItem();
+			ToolStripMenuItem4 = new ToolStripMenuItem();
+			ToolStripMenuItem5 = new ToolStripMenuItem();
+			ToolStripMenuItem6 = new ToolStripMenuItem();
+			ToolStripMenuItem7 = new ToolStripMenuItem();
+			ToolStripMenuItem8 = new ToolStripMenuItem();
+			ToolStripMenuItem9 = new ToolStripMenuItem();
+			ToolStripMenuItem10 = new ToolStripMenuItem();
+			ToolStripMenuItem11 = new ToolStripMenuItem();
+			ToolStripMenuItem12 = new ToolStripMenuItem();
+			ToolStripMenuItem13 = new ToolStripMenuItem();
+			ToolStripMenuItem14 = new ToolStripMenuItem();
+			ToolStripMenuItem15 = new ToolStripMenuItem();
+			ToolStripMenuItem16 = new ToolStripMenuItem();
+			CheckBox8 = new CheckBox();
+			ノッチテストToolStripMenuItem = new ToolStripMenuItem();
+			ToolStripMenuItem19 = new ToolStripMenuItem();
+			ToolStripMenuItem18 = new ToolStripMenuItem();
+			ToolStripMenuItem17 = new ToolStripMenuItem();
+			ToolTip1 = new ToolTip(components);
+			LanguageToolStripMenuItem = new ToolStripMenuItem();
+			日本語JAToolStripMenuItem = new ToolStripMenuItem();
+			EnglishENToolStripMenuItem = new ToolStripMenuItem();
+			Label85 = new Label();
+			Label171 = new Label();
+			ブレーキメーター表示ToolStripMenuItem = new ToolStripMenuItem();
+			PictureBox1 = new PictureBox();
+			PictureBox2 = new PictureBox();
+			TrackBar3 = new TrackBar();
+			Button4 = new Button();
+			Button5 = new Button();
+			Label80 = new Label();
+			HIDLabel1 = new Label();
+			Label168 = new Label();
+			SettingToolStripMenuItem = new ToolStripMenuItem();
+			KeyboardSettingToolStripMenuItem = new ToolStripMenuItem();
+			WinJoystickToolStripMenuItem = new ToolStripMenuItem();
+			ComboBox15 = new ComboBox();
+			DisablePS2USBFeedbackToolStripMenuItem = new ToolStripMenuItem();
+			PSToolStripMenuItem = new ToolStripMenuItem();
+			Label118 = new Label();
+			Label119 = new Label();
+			Label120 = new Label();
+			Label121 = new Label();
+			ComboBox16 = new ComboBox();
+			ComboBox17 = new ComboBox();
+			ComboBox18 = new ComboBox();
+			ComboBox25 = new ComboBox();
+			ComboBox26 = new ComboBox();
+			ComboBox27 = new ComboBox();
+			ComboBox28 = new ComboBox();
+			ComboBox29 = new ComboBox();
+			Label122 = new Label();
+			HelpToolStripMenuItem = new ToolStripMenuItem();
+			AboutConverterToolStripMenuItem = new ToolStripMenuItem();
+			Label123 = new Label();
+			Label124 = new Label();
+			Label125 = new Label();
+			CheckBox1 = new CheckBox();
+			FinalYamanoTASCToolStripMenuItem = new ToolStripMenuItem();
+			LimiterReleaseToolStripMenuItem = new ToolStripMenuItem();
+			TASCONOFFToolStripMenuItem = new ToolStripMenuItem();
+			MenuStrip1.SuspendLayout();
+			SuspendLayout();
+			MenuStrip1.Items.AddRange(new ToolStripItem[] { ELECOMJCPS101USVToolStripMenuItem, SettingToolStripMenuItem, デバッグメニューToolStripMenuItem, LanguageToolStripMenuItem, HelpToolStripMenuItem });
+			ELECOMJCPS101USVToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { PSELECOMToolStripMenuItem, PSBuffaloToolStripMenuItem, PSToolStripMenuItem });
+			SettingToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { KeyboardSettingToolStripMenuItem, WinJoystickToolStripMenuItem, DisablePS2USBFeedbackToolStripMenuItem });
+			デバッグメニューToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { 山陽新幹線LEDテストToolStripMenuItem, アナザーコードToolStripMenuItem, アナザーコードIIToolStripMenuItem, アナザーコードIIIToolStripMenuItem, LED倍率ToolStripMenuItem, ノッチテストToolStripMenuItem, ブレーキメーター表示ToolStripMenuItem, FinalYamanoTASCToolStripMenuItem });
+			LED倍率ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { ToolStripMenuItem2, ToolStripMenuItem3, ToolStripMenuItem4, ToolStripMenuItem5, ToolStripMenuItem6, ToolStripMenuItem7, ToolStripMenuItem8, ToolStripMenuItem9, ToolStripMenuItem10, ToolStripMenuItem11, ToolStripMenuItem12, ToolStripMenuItem13, ToolStripMenuItem14, ToolStripMenuItem15, ToolStripMenuItem16, ToolStripMenuItem17, ToolStripMenuItem18, ToolStripMenuItem19 });
+			FinalYamanoTASCToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { LimiterReleaseToolStripMenuItem, TASCONOFFToolStripMenuItem });
+			LanguageToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { 日本語JAToolStripMenuItem, EnglishENToolStripMenuItem });
+			HelpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { AboutConverterToolStripMenuItem });
+			ELECOMJCPS101USVToolStripMenuItem.Text = "ELECOM JC-PS101USV";
+			PSELECOMToolStripMenuItem.Text = "PS(ELECOM)";
+			PSBuffaloToolStripMenuItem.Text = "PS(Buffalo)";
+			PSToolStripMenuItem.Text = "PS";
+			SettingToolStripMenuItem.Text = "Setting";
+			KeyboardSettingToolStripMenuItem.Text = "Keyboard Setting";
+			WinJoystickToolStripMenuItem.Text = "WinJoystick";
+			DisablePS2USBFeedbackToolStripMenuItem.Text = "Disable PS2USB Feedback";
+			デバッグメニューToolStripMenuItem.Text = "デバッグメニュー";
+			山陽新幹線LEDテストToolStripMenuItem.Text = "山陽新幹線LEDテスト";
+			アナザーコードToolStripMenuItem.Text = "アナザーコード";
+			アナザーコードIIToolStripMenuItem.Text = "アナザーコードII";
+			アナザーコードIIIToolStripMenuItem.Text = "アナザーコードIII";
+			LED倍率ToolStripMenuItem.Text = "LED倍率";
+			ノッチテストToolStripMenuItem.Text = "ノッチテスト";
+			ブレーキメーター表示ToolStripMenuItem.Text = "ブレーキメーター表示";
+			FinalYamanoTASCToolStripMenuItem.Text = "Final Yamano TASC";
+			LimiterReleaseToolStripMenuItem.Text = "Limiter Release";
+			TASCONOFFToolStripMenuItem.Text = "TASC ON/OFF";
+			LanguageToolStripMenuItem.Text = "Language";
+			日本語JAToolStripMenuItem.Text = "日本語(JA)";
+			EnglishENToolStripMenuItem.Text = "English(EN)";
+			HelpToolStripMenuItem.Text = "Help";
+			AboutConverterToolStripMenuItem.Text = "About Converter";
+			ToolStripMenuItem2.Text = "15";
+			ToolStripMenuItem3.Text = "14";
+			ToolStripMenuItem4.Text = "13";
+			ToolStripMenuItem5.Text = "12";
+			ToolStripMenuItem6.Text = "11";
+			ToolStripMenuItem7.Text = "10";
+			ToolStripMenuItem8.Text = "9";
+			ToolStripMenuItem9.Text = "8";
+			ToolStripMenuItem10.Text = "7";
+			ToolStripMenuItem11.Text = "6";
+			ToolStripMenuItem12.Text = "5";
+			ToolStripMenuItem13.Text = "4";
+			ToolStripMenuItem14.Text = "3";
+			ToolStripMenuItem15.Text = "2";
+			ToolStripMenuItem16.Text = "1";
+			ToolStripMenuItem17.Text = "16";
+			ToolStripMenuItem18.Text = "17";
+			ToolStripMenuItem19.Text = "18";
+			ToolStripMenuItem2.CheckOnClick = true;
+			ToolStripMenuItem3.CheckOnClick = true;
+			ToolStripMenuItem4.CheckOnClick = true;
+			ToolStripMenuItem5.CheckOnClick = true;
+			ToolStripMenuItem6.CheckOnClick = true;
+			ToolStripMenuItem7.CheckOnClick = true;
+			ToolStripMenuItem8.CheckOnClick = true;
+			ToolStripMenuItem9.CheckOnClick = true;
+			ToolStripMenuItem10.CheckOnClick = true;
+			ToolStripMenuItem11.CheckOnClick = true;
+			ToolStripMenuItem12.CheckOnClick = true;
+			ToolStripMenuItem13.CheckOnClick = true;
+			ToolStripMenuItem14.CheckOnClick = true;
+			ToolStripMenuItem15.CheckOnClick = true;
+			ToolStripMenuItem16.CheckOnClick = true;
+			ToolStripMenuItem17.CheckOnClick = true;
+			ToolStripMenuItem18.CheckOnClick = true;
+			ToolStripMenuItem19.CheckOnClick = true;
+			ノッチテストToolStripMenuItem.CheckOnClick = true;
+			ComboBox6.Items.AddRange(new object[] { "PS1/N64/SS/DC", "PS2USB", "ZUIKI Mascon" });
+			ComboBox14.Items.AddRange(new object[] { "OFF", "ON", "ON-B201" });
+			ComboBox15.Items.AddRange(new object[] { "PRESS" });
+			ComboBox2.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" });
+			ComboBox1.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15" });
+			ComboBox1.Text = "0";
+			// The grid combo boxes are narrowed to fit the 40- and 70-pixel columns of Form1_Load.
+			foreach (ComboBox comboBox in new[] { ComboBox7, ComboBox8, ComboBox9, ComboBox10, ComboBox11, ComboBox12, ComboBox13, ComboBox20, ComboBox21, ComboBox22, ComboBox23, ComboBox24 })
+				comboBox.Width = 38;
+			foreach (ComboBox comboBox in new[] { ComboBox14, ComboBox51, ComboBox52, ComboBox53, ComboBox54, ComboBox55, ComboBox56, ComboBox15, ComboBox19, ComboBox1, ComboBox2, ComboBox3, ComboBox4 })
+				comboBox.Width = 68;
+			ComboBox5.Width = 240;
+			ComboBox6.Width = 150;
+			TrackBar1.Maximum = 999;
+			TrackBar2.Maximum = 999;
+			TrackBar4.Maximum = 10;
+			TrackBar3.Minimum = -52;
+			TrackBar3.Maximum = 65;
+			RadioButton1.Size = new Size(60, 18);
+			RadioButton2.Size = new Size(60, 18);
+			PictureBox1.Size = new Size(270, 270);
+			PictureBox2.Size = new Size(270, 270);
+			Label103.Text = "0";
+			Label105.Text = "0";
+			Label111.Text = "0";
+			Label171.Text = "0";
+			Label1101.Text = "0";
+			Label1102.Text = "0";
+			Label1003.Text = "0";
+			Label1004.Text = "0";
+			Label50.Text = "□";
+			Label60.Text = "□";
+			Label74.Text = "□";
+			foreach (Label label in new[] { Label51, Label52, Label53, Label54, Label55, Label61, Label62, Label63, Label64, Label65, Label66, Label67, Label68, Label69, Label70, Label71, Label72, Label73 })
+				label.Text = "○";
+			Label27.ForeColor = Color.Black;
+			Label28.ForeColor = Color.Black;
+			Label29.ForeColor = Color.Black;
+			Button1.Click += Button1_Click_1;
+			Button2.Click += Button2_Click;
+			Button3.Click += Button3_Click;
+			Button4.Click += Button4_Click;
+			Button5.Click += Button5_Click;
+			CheckBox4.CheckedChanged += CheckBox4_CheckedChanged;
+			CheckBox8.CheckedChanged += CheckBox8_CheckedChanged;
+			Label166.Click += Label166_Click;
+			PSELECOMToolStripMenuItem.Click += PSELECOMToolStripMenuItem_Click;
+			PSBuffaloToolStripMenuItem.Click += PSBuffaloToolStripMenuItem_Click;
+			PSToolStripMenuItem.Click += PSToolStripMenuItem_Click;
+			KeyboardSettingToolStripMenuItem.Click += KeyboardSettingToolStripMenuItem_Click;
+			WinJoystickToolStripMenuItem.Click += WinJoystickToolStripMenuItem_Click;
+			DisablePS2USBFeedbackToolStripMenuItem.Click += DisablePS2USBFeedbackToolStripMenuItem_Click;
+			山陽新幹線LEDテストToolStripMenuItem.Click += 山陽新幹線LEDテストToolStripMenuItem_Click;
+			ブレーキメーター表示ToolStripMenuItem.Click += ブレーキメーター表示ToolStripMenuItem_Click;
+			LimiterReleaseToolStripMenuItem.Click += LimiterReleaseToolStripMenuItem_Click;
+			TASCONOFFToolStripMenuItem.Click += TASCONOFFToolStripMenuItem_Click;
+			日本語JAToolStripMenuItem.Click += 日本語JAToolStripMenuItem_Click;
+			EnglishENToolStripMenuItem.Click += EnglishENToolStripMenuItem_Click;
+			AboutConverterToolStripMenuItem.Click += AboutConverterToolStripMenuItem_Click;
+			ToolStripMenuItem2.Click += ToolStripMenuItem2_Click;
+			ToolStripMenuItem3.Click += ToolStripMenuItem3_Click;
+			ToolStripMenuItem4.Click += ToolStripMenuItem4_Click;
+			ToolStripMenuItem5.Click += ToolStripMenuItem5_Click;
+			ToolStripMenuItem6.Click += ToolStripMenuItem6_Click;
+			ToolStripMenuItem7.Click += ToolStripMenuItem7_Click;
+			ToolStripMenuItem8.Click += ToolStripMenuItem8_Click;
+			ToolStripMenuItem9.Click += ToolStripMenuItem9_Click;
+			ToolStripMenuItem10.Click += ToolStripMenuItem10_Click;
+			ToolStripMenuItem11.Click += ToolStripMenuItem11_Click;
+			ToolStripMenuItem12.Click += ToolStripMenuItem12_Click;
+			ToolStripMenuItem13.Click += ToolStripMenuItem13_Click;
+			ToolStripMenuItem14.Click += ToolStripMenuItem14_Click;
+			ToolStripMenuItem15.Click += ToolStripMenuItem15_Click;
+			ToolStripMenuItem16.Click += ToolStripMenuItem16_Click;
+			ToolStripMenuItem17.Click += ToolStripMenuItem17_Click;
+			ToolStripMenuItem18.Click += ToolStripMenuItem18_Click;
+			ToolStripMenuItem19.Click += ToolStripMenuItem19_Click;
+			Controls.AddRange(new Control[] { ComboBox5, Label2, ComboBox7, Label6, Label7, ComboBox8, ComboBox9, Label8, ComboBox10, Label9, Label10, Label11, Label12, ComboBox11, ComboBox12, ComboBox13, Label13, Label14, Label15, Label16, Label17, Label18, Label19, Label21, Label22, Label23, Label24, Label25, Label26, Label50, Label51, Label52, Label53, Label54, Label55, Label56, Label57, Label58, Label59, Label60, Label61, Label62, Label63, Label64, Label65, Label66, Label67, Label68, Label69, Label70, Label71, Label72, Label73, Label74, Label75, Label1002, Label1007, Label1009, Label27, Label28, Label29, Label30, Label31, Label32, Label33, Label34, Label35, Label36, Label37, Label38, ComboBox14, Label39, Label40, Label41, Label42, Label43, Label44, Label45, Label1, ComboBox1, Label3, Label4, Label5, Label20, Label46, Label47, Label48, Label49, Label76, Label77, Label78, Label79, Label1003, Label1004, Label1006, Button1, Button2, Label300, Label81, Label82, Label84, Label89, Label90, Label83, ComboBox4, ComboBox51, ComboBox52, ComboBox53, ComboBox54, ComboBox56, ComboBox55, ComboBox19, Label86, Label87, ComboBox20, ComboBox21, ComboBox22, ComboBox23, ComboBox24, Label91, Label92, Label93, Label94, Label95, Label96, Label97, Label98, Label99, Label100, ComboBox2, Label88, ComboBox3, Label101, Label102, Label103, Label104, Label105, Label107, Label108, Label109, Label111, Label112, TrackBar1, Label113, TrackBar2, TrackBar4, Label115, CheckBox2, CheckBox3, CheckBox4, Label106, Label110, Label114, Label116, Label117, CheckBox5, CheckBox6, ComboBox6, Label166, TextBox1, TextBox2, CheckBox7, Label1101, Label1102, RadioButton1, RadioButton2, Button3, CheckBox8, Label85, Label171, PictureBox1, PictureBox2, TrackBar3, Button4, Button5, Label80, HIDLabel1, Label168, ComboBox15, Label118, Label119, Label120, Label121, ComboBox16, ComboBox17, ComboBox18, ComboBox25, ComboBox26, ComboBox27, ComboBox28, ComboBox29, Label122, Label123, Label124, Label125, CheckBox1 });
+			// Labels and check boxes size themselves to their captions.
+			foreach (Control control in Controls)
+				control.AutoSize = control is Label || control is CheckBox;
+			Controls.Add(MenuStrip1);
+			MainMenuStrip = MenuStrip1;
+			Text = "電車でGo！コントローラー変換器";
+			MenuStrip1.ResumeLayout(false);
+			MenuStrip1.PerformLayout();
+			ResumeLayout(false);
+			PerformLayout();
+		}
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			// The VK_ constants below double as plain pixel coordinates here. VK_RIGHT is 0x27, so

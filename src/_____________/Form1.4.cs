@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 namespace 家庭用コントローラー変換器
 {
-	[DesignerGenerated()]
 	public partial class Form1 : Form
 	{
 		private bool wooper;

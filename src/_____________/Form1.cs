@@ -291,6 +291,25 @@ namespace 家庭用コントローラー変換器
         /// the next call overwrites the previous reading.
         /// </summary>
         private JOYINFOEX myjoyEX;
+        /// <summary>
+        /// Win32's JOYINFOEX, in its field order. joyGetPosEx fills the positions, buttons and POV.
+        /// </summary>
+        public struct JOYINFOEX
+        {
+            public int dwSize;
+            public int dwFlags;
+            public int dwXpos;
+            public int dwYpos;
+            public int dwZpos;
+            public int dwRpos;
+            public int dwUpos;
+            public int dwVpos;
+            public int dwButtons;
+            public int dwButtonNumber;
+            public int dwPOV;
+            public int dwReserved1;
+            public int dwReserved2;
+        }
         private object actionbrake;
         private object actionhandle;
         private object fakeflag;
