@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -64,5 +65,19 @@ internal static class Window
         action();
         timer.Dispose();
         Assert.Equal(buttons.Length, next);
+    }
+    /// <summary>
+    /// Clicks the control with the mouse, one click apart from the last, holding the keys given
+    /// (xdotool's names) meanwhile.
+    /// </summary>
+    internal static void Click(Control control, string keys = null)
+    {
+        Pump(SystemInformation.DoubleClickTime + 100);
+        string hold = keys == null ? "" : " keydown " + keys;
+        string release = keys == null ? "" : " keyup " + keys;
+        var xdotool = Process.Start("xdotool", "mousemove --window " + control.Handle + " 2 2" + hold + " click 1" + release);
+        while (!xdotool.HasExited)
+            Pump(20);
+        Pump(100);
     }
 }

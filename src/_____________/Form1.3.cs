@@ -569,6 +569,11 @@ namespace 家庭用コントローラー変換器
 			TrackBar4.Maximum = 10;
 			TrackBar3.Minimum = -52;
 			TrackBar3.Maximum = 65;
+			// Form1_Load places neither the HID report nor the brake meter's test button and
+			// angle: they go beside Label90 and under the meter.
+			HIDLabel1.Location = new Point(302, 218);
+			Button4.Location = new Point(700, 332);
+			TrackBar3.Location = new Point(615, 360);
 			RadioButton1.Size = new Size(60, 18);
 			RadioButton2.Size = new Size(60, 18);
 			PictureBox1.Size = new Size(270, 270);
