@@ -594,6 +594,8 @@ namespace 家庭用コントローラー変換器
 			Label27.ForeColor = Color.Black;
 			Label28.ForeColor = Color.Black;
 			Label29.ForeColor = Color.Black;
+			Timer1.Tick += Timer1_Tick;
+			BackgroundWorker1.DoWork += BackgroundWorker1_DoWork;
 			Button1.Click += Button1_Click_1;
 			Button2.Click += Button2_Click;
 			Button3.Click += Button3_Click;

@@ -1,3 +1,4 @@
+using HidLibrary;
 using LibUsbDotNet;
 using LibUsbDotNet.Main;
 using Microsoft.VisualBasic;
@@ -5,6 +6,7 @@ using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,6 +16,49 @@ namespace 家庭用コントローラー変換器
 	public partial class Form1 : Form
 	{
 		private bool wooper;
+
+		/// <summary>
+		/// Every tick polls the joystick chosen in ComboBox1 with myjoyEX and shows its axes for the
+		/// calibration. It then serves the converter chosen in ComboBox6: PS2USB starts a ThreadMethod
+		/// pass through BackgroundWorker1 for the controller chosen in ComboBox4, and ZUIKI Mascon opens
+		/// the HID controller, when none is open, and reads one report into OnReport.
+		/// </summary>
+		private void Timer1_Tick(object sender, EventArgs e)
+		{
+			if (joyGetPosEx(checked((int)Math.Round(Conversion.Val(ComboBox1.Text))), ref myjoyEX) == 0)
+			{
+				Label1101.Text = Conversions.ToString(myjoyEX.dwXpos);
+				Label1102.Text = Conversions.ToString(myjoyEX.dwYpos);
+				Label1003.Text = Conversions.ToString(myjoyEX.dwZpos);
+				Label1004.Text = Conversions.ToString(myjoyEX.dwRpos);
+			}
+			if (Operators.CompareString(ComboBox6.Text, "PS2USB", false) == 0)
+			{
+				SelectUSBCont = ComboBox4.Items.IndexOf(ComboBox4.Text) + 1;
+				if (!BackgroundWorker1.IsBusy)
+				{
+					BackgroundWorker1.RunWorkerAsync();
+				}
+			}
+			else if (Operators.CompareString(ComboBox6.Text, "ZUIKI Mascon", false) == 0 && (_device == null || !_device.IsOpen))
+			{
+				_device = HidDevices.Enumerate(0x0F0D, 0x00C1).FirstOrDefault();
+				if (_device != null)
+				{
+					_device.OpenDevice();
+					_device.ReadReport(OnReport);
+				}
+			}
+		}
+
+		/// <summary>
+		/// ThreadMethod reads and writes the form's controls throughout, so the worker hands each
+		/// pass to the UI thread through Invoke, as BackgroundWorker1's comment asks.
+		/// </summary>
+		private void BackgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+		{
+			Invoke(new MethodInvoker(ThreadMethod));
+		}
 
 		/// <summary>
 		/// Runs one polling pass for the controller chosen by SelectUSBCont. Each pass opens the
