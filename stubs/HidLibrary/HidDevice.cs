@@ -25,10 +25,12 @@ public static class HidDevices
     public static IEnumerable<HidDevice> Enumerate(int vendorId, params int[] productIds)
     {
         string root = Environment.GetEnvironmentVariable("STUB_DEVICES");
+        if (string.IsNullOrEmpty(root))
+            yield break;
         foreach (int productId in productIds)
         {
-            string folder = Path.Combine(root ?? string.Empty, "hid", vendorId.ToString("X4") + "_" + productId.ToString("X4"));
-            if (!string.IsNullOrEmpty(root) && Directory.Exists(folder))
+            string folder = Path.Combine(root, "hid", vendorId.ToString("X4") + "_" + productId.ToString("X4"));
+            if (Directory.Exists(folder))
                 yield return new HidDevice(folder);
         }
     }
