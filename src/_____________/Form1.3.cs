@@ -532,24 +532,8 @@ namespace 家庭用コントローラー変換器
 			ToolStripMenuItem17.Text = "16";
 			ToolStripMenuItem18.Text = "17";
 			ToolStripMenuItem19.Text = "18";
-			ToolStripMenuItem2.CheckOnClick = true;
-			ToolStripMenuItem3.CheckOnClick = true;
-			ToolStripMenuItem4.CheckOnClick = true;
-			ToolStripMenuItem5.CheckOnClick = true;
-			ToolStripMenuItem6.CheckOnClick = true;
-			ToolStripMenuItem7.CheckOnClick = true;
-			ToolStripMenuItem8.CheckOnClick = true;
-			ToolStripMenuItem9.CheckOnClick = true;
-			ToolStripMenuItem10.CheckOnClick = true;
-			ToolStripMenuItem11.CheckOnClick = true;
-			ToolStripMenuItem12.CheckOnClick = true;
-			ToolStripMenuItem13.CheckOnClick = true;
-			ToolStripMenuItem14.CheckOnClick = true;
-			ToolStripMenuItem15.CheckOnClick = true;
-			ToolStripMenuItem16.CheckOnClick = true;
-			ToolStripMenuItem17.CheckOnClick = true;
-			ToolStripMenuItem18.CheckOnClick = true;
-			ToolStripMenuItem19.CheckOnClick = true;
+			foreach (ToolStripMenuItem item in LED倍率ToolStripMenuItem.DropDownItems)
+				item.CheckOnClick = true;
 			ノッチテストToolStripMenuItem.CheckOnClick = true;
 			ComboBox6.Items.AddRange(new object[] { "PS1/N64/SS/DC", "PS2USB", "ZUIKI Mascon" });
 			ComboBox14.Items.AddRange(new object[] { "OFF", "ON", "ON-B201" });
@@ -647,6 +631,7 @@ namespace 家庭用コントローラー変換器
 			ResumeLayout(false);
 			PerformLayout();
 		}
+
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			// The VK_ constants below double as plain pixel coordinates here. VK_RIGHT is 0x27, so
