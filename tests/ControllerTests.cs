@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Linq;
-using System.Windows.Forms;
 using Xunit;
 using 家庭用コントローラー変換器;
 

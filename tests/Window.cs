@@ -18,7 +18,7 @@ public abstract class Window : IDisposable
 {
     private readonly List<Form1> forms = new List<Form1>();
 
-    internal const string Key = @"Software\RenriLix.Lab\ControllerConverter";
+    private const string Key = @"Software\RenriLix.Lab\ControllerConverter";
 
     internal static string Devices;
 
