@@ -562,6 +562,9 @@ namespace 家庭用コントローラー変換器
 			RadioButton2.Size = new Size(60, 18);
 			PictureBox1.Size = new Size(270, 270);
 			PictureBox2.Size = new Size(270, 270);
+			Button1.Text = "Save";
+			Button2.Text = "Load";
+			Button4.Text = "Test";
 			Label103.Text = "0";
 			Label105.Text = "0";
 			Label111.Text = "0";
@@ -620,9 +623,9 @@ namespace 家庭用コントローラー変換器
 			ToolStripMenuItem18.Click += ToolStripMenuItem18_Click;
 			ToolStripMenuItem19.Click += ToolStripMenuItem19_Click;
 			Controls.AddRange(new Control[] { ComboBox5, Label2, ComboBox7, Label6, Label7, ComboBox8, ComboBox9, Label8, ComboBox10, Label9, Label10, Label11, Label12, ComboBox11, ComboBox12, ComboBox13, Label13, Label14, Label15, Label16, Label17, Label18, Label19, Label21, Label22, Label23, Label24, Label25, Label26, Label50, Label51, Label52, Label53, Label54, Label55, Label56, Label57, Label58, Label59, Label60, Label61, Label62, Label63, Label64, Label65, Label66, Label67, Label68, Label69, Label70, Label71, Label72, Label73, Label74, Label75, Label1002, Label1007, Label1009, Label27, Label28, Label29, Label30, Label31, Label32, Label33, Label34, Label35, Label36, Label37, Label38, ComboBox14, Label39, Label40, Label41, Label42, Label43, Label44, Label45, Label1, ComboBox1, Label3, Label4, Label5, Label20, Label46, Label47, Label48, Label49, Label76, Label77, Label78, Label79, Label1003, Label1004, Label1006, Button1, Button2, Label300, Label81, Label82, Label84, Label89, Label90, Label83, ComboBox4, ComboBox51, ComboBox52, ComboBox53, ComboBox54, ComboBox56, ComboBox55, ComboBox19, Label86, Label87, ComboBox20, ComboBox21, ComboBox22, ComboBox23, ComboBox24, Label91, Label92, Label93, Label94, Label95, Label96, Label97, Label98, Label99, Label100, ComboBox2, Label88, ComboBox3, Label101, Label102, Label103, Label104, Label105, Label107, Label108, Label109, Label111, Label112, TrackBar1, Label113, TrackBar2, TrackBar4, Label115, CheckBox2, CheckBox3, CheckBox4, Label106, Label110, Label114, Label116, Label117, CheckBox5, CheckBox6, ComboBox6, Label166, TextBox1, TextBox2, CheckBox7, Label1101, Label1102, RadioButton1, RadioButton2, Button3, CheckBox8, Label85, Label171, PictureBox1, PictureBox2, TrackBar3, Button4, Button5, Label80, HIDLabel1, Label168, ComboBox15, Label118, Label119, Label120, Label121, ComboBox16, ComboBox17, ComboBox18, ComboBox25, ComboBox26, ComboBox27, ComboBox28, ComboBox29, Label122, Label123, Label124, Label125, CheckBox1 });
-			// Labels and check boxes size themselves to their captions.
+			// Labels, check boxes and the calibration button, whose caption changes with the language, size themselves to their captions.
 			foreach (Control control in Controls)
-				control.AutoSize = control is Label || control is CheckBox;
+				control.AutoSize = control is Label || control is CheckBox || control == Button3;
 			Controls.Add(MenuStrip1);
 			MainMenuStrip = MenuStrip1;
 			Text = "電車でGo！コントローラー変換器";
