@@ -147,6 +147,9 @@ public class ControllerTests : Window
         Window.WaitFor(() => Window.Sent(Shinkansen).Length == 1);
         Assert.Equal(new[] { "4109020100000002 0300", "4109020100000002 0100", "4109020100000002 0200" }, Window.Sent(Type2));
         Assert.Equal("4009030100000002 00000000FFFFFFFF", Window.Sent(Shinkansen)[0]);
+        form.Label105.Text = "0";
+        form.ComboBox6.Text = "PS2USB";
+        Window.WaitFor(() => Window.Sent(Shinkansen).Length > 1);
     }
 
     [Fact]

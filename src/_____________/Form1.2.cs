@@ -72,11 +72,7 @@ namespace 家庭用コントローラー変換器
             string hexString = BitConverter.ToString(G2buffer).Replace("-", string.Empty);
             HIDLabel1.Text = hexString;
 
-            for (int i = 0; i <= 1024; i++)
-            {
-                _device.CloseDevice();
-                _device.CloseDevice();
-            }
+            _device.CloseDevice();
 
             // Every report received adds one frame, and the rate below is the count of reports per
             // clock second.
@@ -93,10 +89,13 @@ namespace 家庭用コントローラー変換器
                 timememory = now.ToString("ss");
                 framememory = framecounter;
 
-                // Once the stored total passes 1000000, the counter goes back to zero so it does
-                // not keep growing.
+                // Once the stored total passes 1000000, the counter and the stored total go back
+                // to zero so they do not keep growing.
                 if ((int)framememory > 1000000)
+                {
                     framecounter = 0;
+                    framememory = 0;
+                }
             }
         }
 
@@ -202,6 +201,7 @@ namespace 家庭用コントローラー変換器
             // An LG value of "1" records Japanese. The English handler writes "2" to the same key.
             家庭用コントローラー変換器.My.MyProject.Computer.Registry.SetValue(
                 "HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "LG", "1");
+            rk.Close();
         }
 
         // ==================== 英語UI ====================
@@ -290,6 +290,7 @@ namespace 家庭用コントローラー変換器
             // An LG value of "2" records English, to be read back under the same key and name.
             家庭用コントローラー変換器.My.MyProject.Computer.Registry.SetValue(
                 "HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "LG", "2");
+            rk.Close();
         }
     }
 }

@@ -81,7 +81,7 @@ namespace 家庭用コントローラー変換器
 			bool N64;
 			UsbDeviceFinder OpenFinder;
 			byte[] data;
-			LibUsbDotNet.UsbDevice MyUsbDevice;
+			LibUsbDotNet.UsbDevice MyUsbDevice = null;
 			bool W;
 			bool X;
 			bool Y;
@@ -159,8 +159,8 @@ namespace 家庭用コントローラー変換器
 			try
 			{
 				// wooper is a re-entry guard. A call that arrives while a pass is still running
-				// does nothing. The flag is cleared only at the end of a pass that completes; the
-				// catch blocks do not clear it.
+				// does nothing. The flag is cleared at the end of a pass that completes, and by
+				// the catch blocks of one that fails.
 				if (wooper == false)
 				{
 					wooper = true;
@@ -979,11 +979,12 @@ namespace 家庭用コントローラー変換器
 						Label1006.Text = Conversions.ToString(Operators.ConcatenateObject(Operators.SubtractObject(framecounter, framememory), "fr/s"));
 						timememory = TodayDate.ToString("ss");
 						framememory = framecounter;
-						// Once the stored count exceeds 100000, framecounter restarts at 0 to keep
-						// the numbers small.
+						// Once the stored count exceeds 100000, framecounter and framememory restart
+						// at 0 to keep the numbers small.
 						if (Operators.ConditionalCompareObjectGreater(framememory, 100000, false))
 						{
 							framecounter = 0;
+							framememory = 0;
 						}
 					}
 					wooper = false;
@@ -996,6 +997,10 @@ namespace 家庭用コントローラー変換器
 			catch (Win32Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
+				wooper = false;
+				wooperlooper = "0";
+				// The device the failed pass opened is closed before the reset opens the adapters.
+				if (!(MyUsbDevice == null) && MyUsbDevice.IsOpen) MyUsbDevice.Close();
 				// Any of the three caught errors switches ComboBox6 and waits 200 ms. It then
 				// resets both known devices before the next pass.
 				ComboBox6.Text = "PS1/N64/SS/DC";
@@ -1060,6 +1065,9 @@ namespace 家庭用コントローラー変換器
 			catch (NullReferenceException ex)
 			{
 				ProjectData.SetProjectError(ex);
+				wooper = false;
+				wooperlooper = "0";
+				if (!(MyUsbDevice == null) && MyUsbDevice.IsOpen) MyUsbDevice.Close();
 				ComboBox6.Text = "PS1/N64/SS/DC";
 				System.Threading.Thread.Sleep(200);
 				OpenFinder = new UsbDeviceFinder(0x0AE4, 0x0004);
@@ -1117,6 +1125,9 @@ namespace 家庭用コントローラー変換器
 			catch (InvalidCastException ex)
 			{
 				ProjectData.SetProjectError(ex);
+				wooper = false;
+				wooperlooper = "0";
+				if (!(MyUsbDevice == null) && MyUsbDevice.IsOpen) MyUsbDevice.Close();
 				ComboBox6.Text = "PS1/N64/SS/DC";
 				System.Threading.Thread.Sleep(200);
 				OpenFinder = new UsbDeviceFinder(0x0AE4, 0x0004);

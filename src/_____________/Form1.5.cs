@@ -173,10 +173,11 @@ namespace 家庭用コントローラー変換器
             // instead of rotating it.
             var pts = new[] { new PointF(xx, yy), new PointF((float)A_x, (float)A_y), new PointF((float)B_x, (float)B_y) };
             newImage_graphics.DrawImage(buf, pts); // 描画
-            // The source bitmap and the Graphics are disposed here. newImage is not disposed,
-            // because the picture box keeps displaying it.
+            // The source bitmap, the Graphics and the bitmap the picture box showed before are
+            // disposed here. newImage is not disposed, because the picture box keeps displaying it.
             buf.Dispose();
             newImage_graphics.Dispose();
+            if (PictureBox2.Image != null) PictureBox2.Image.Dispose();
             PictureBox2.Image = newImage; // ピクチャーボックスに、ビットマップを表示
         }
     }
