@@ -11,7 +11,7 @@ namespace 家庭用コントローラー変換器
             byte[] ba = new byte[] { 1, 0 };
             byte[] ba_2 = new byte[] { 2, 0 };
             byte[] ba_3 = new byte[] { 3, 0 };
-            var mypsp = new global::LibUsbDotNet.Main.UsbSetupPacket(VK_A, 9, 513, 0, 2);
+            var mypsp = new global::LibUsbDotNet.Main.UsbSetupPacket(65, 9, 513, 0, 2);
             global::LibUsbDotNet.UsbDevice myUsbDevice = global::LibUsbDotNet.UsbDevice.OpenUsbDevice(myUsbDeviceFinder);
             if (myUsbDevice != null)
             {

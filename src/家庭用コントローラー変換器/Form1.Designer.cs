@@ -637,38 +637,32 @@ namespace 家庭用コントローラー変換器
 
 		private void Form1_Load(object sender, EventArgs e)
 		{
-			// The VK_ constants below double as plain pixel coordinates here. VK_RIGHT is 0x27, so
-			// this label sits at x = 39, and VK_Home (0x24) puts other controls at y = 36.
-			// Changing any key code moves every control that borrows it.
-			Label300.Location = new Point(VK_RIGHT, 276);
-			Label2.Location = new Point(19, VK_Home);
-			Label3.Location = new Point(271, VK_Home);
-			Label40.Location = new Point(268, VK_M);
-			ComboBox5.Location = new Point(22, VK_6);
-			Label166.Location = new Point(165, VK_M);
-			Label1.Location = new Point(19, VK_M);
+			Label300.Location = new Point(39, 276);
+			Label2.Location = new Point(19, 36);
+			Label3.Location = new Point(271, 36);
+			Label40.Location = new Point(268, 77);
+			ComboBox5.Location = new Point(22, 54);
+			Label166.Location = new Point(165, 77);
+			Label1.Location = new Point(19, 77);
 			ComboBox1.Location = new Point(22, 95);
-			// VK_Num2 is 0x62, so this combo box starts at x = 98, to the right of ComboBox1 at x
-			// = 22 on the same row (y = 95).
-			ComboBox6.Location = new Point(VK_Num2, 95);
-			Label86.Location = new Point(243, VK_Z);
-			Label87.Location = new Point(232, VK_F2);
+			ComboBox6.Location = new Point(98, 95);
+			Label86.Location = new Point(243, 90);
+			Label87.Location = new Point(232, 113);
 			// The two rows of four combo boxes share x = 298, 368, 438 and 508, each 70 pixels
-			// apart. VK_W gives y = 87 for the upper row and VK_Num110 gives y = 110 for the lower
-			// one.
-			ComboBox51.Location = new Point(298, VK_W);
-			ComboBox52.Location = new Point(368, VK_W);
-			ComboBox53.Location = new Point(438, VK_W);
-			ComboBox54.Location = new Point(508, VK_W);
-			ComboBox55.Location = new Point(438, VK_Num110);
-			ComboBox56.Location = new Point(368, VK_Num110);
-			ComboBox15.Location = new Point(508, VK_Num110);
-			ComboBox19.Location = new Point(298, VK_Num110);
-			CheckBox7.Location = new Point(166, VK_F8);
-			Label82.Location = new Point(19, VK_F7);
+			// apart, in an upper row at y = 87 and a lower one at y = 110.
+			ComboBox51.Location = new Point(298, 87);
+			ComboBox52.Location = new Point(368, 87);
+			ComboBox53.Location = new Point(438, 87);
+			ComboBox54.Location = new Point(508, 87);
+			ComboBox55.Location = new Point(438, 110);
+			ComboBox56.Location = new Point(368, 110);
+			ComboBox15.Location = new Point(508, 110);
+			ComboBox19.Location = new Point(298, 110);
+			CheckBox7.Location = new Point(166, 119);
+			Label82.Location = new Point(19, 118);
 			ComboBox16.Location = new Point(20, 163);
-			ComboBox17.Location = new Point(VK_J, 137);
-			ComboBox18.Location = new Point(VK_J, 189);
+			ComboBox17.Location = new Point(74, 137);
+			ComboBox18.Location = new Point(74, 189);
 			ComboBox25.Location = new Point(128, 163);
 			ComboBox26.Location = new Point(230, 137);
 			Label123.Location = new Point(202, 137);
@@ -693,14 +687,13 @@ namespace 家庭用コントローラー変換器
 			Label13.Location = new Point(19, 246);
 			Label30.Location = new Point(310, 246);
 			Label14.Location = new Point(17, 261);
-			// This row of labels at y = 261 steps about 17 pixels at a time: VK_PgDown (34), VK_3
-			// (51), VK_D (68), VK_U (85), VK_Num6 (102), VK_F8 (119), then 136 onward as literals.
-			Label15.Location = new Point(VK_PgDown, 261);
-			Label16.Location = new Point(VK_3, 261);
-			Label17.Location = new Point(VK_D, 261);
-			Label18.Location = new Point(VK_U, 261);
-			Label19.Location = new Point(VK_Num6, 261);
-			Label21.Location = new Point(VK_F8, 261);
+			// This row of labels at y = 261 steps 17 pixels at a time.
+			Label15.Location = new Point(34, 261);
+			Label16.Location = new Point(51, 261);
+			Label17.Location = new Point(68, 261);
+			Label18.Location = new Point(85, 261);
+			Label19.Location = new Point(102, 261);
+			Label21.Location = new Point(119, 261);
 			Label22.Location = new Point(136, 261);
 			Label23.Location = new Point(153, 261);
 			Label24.Location = new Point(170, 261);
@@ -728,16 +721,16 @@ namespace 家庭用コントローラー変換器
 			Label78.Location = new Point(480, 291);
 			Label75.Location = new Point(64, 292);
 			Label56.Location = new Point(19, 307);
-			// VK_5 is 0x35, so this column of labels is at x = 53 and steps down 15 pixels per
-			// row, from y = 307 to y = 382.
-			Label50.Location = new Point(VK_5, 307);
-			Label51.Location = new Point(VK_5, 322);
-			Label52.Location = new Point(VK_5, 337);
-			Label53.Location = new Point(VK_5, 352);
-			Label54.Location = new Point(VK_5, 367);
-			Label55.Location = new Point(VK_5, 382);
-			Label74.Location = new Point(VK_K, 307);
-			Label73.Location = new Point(VK_Num9, 307);
+			// This column of labels is at x = 53 and steps down 15 pixels per row, from y = 307 to
+			// y = 382.
+			Label50.Location = new Point(53, 307);
+			Label51.Location = new Point(53, 322);
+			Label52.Location = new Point(53, 337);
+			Label53.Location = new Point(53, 352);
+			Label54.Location = new Point(53, 367);
+			Label55.Location = new Point(53, 382);
+			Label74.Location = new Point(75, 307);
+			Label73.Location = new Point(105, 307);
 			Label72.Location = new Point(139, 307);
 			Label71.Location = new Point(172, 307);
 			Label70.Location = new Point(204, 307);
@@ -754,10 +747,10 @@ namespace 家庭用コントローラー変換器
 			Label60.Location = new Point(544, 307);
 			Label57.Location = new Point(204, 337);
 			Label58.Location = new Point(443, 337);
-			Label5.Location = new Point(VK_K, 352);
-			Label20.Location = new Point(VK_K, 367);
-			Label37.Location = new Point(VK_Num9, 352);
-			Label38.Location = new Point(VK_Num9, 367);
+			Label5.Location = new Point(75, 352);
+			Label20.Location = new Point(75, 367);
+			Label37.Location = new Point(105, 352);
+			Label38.Location = new Point(105, 367);
 			Label31.Location = new Point(138, 352);
 			Label32.Location = new Point(138, 367);
 			Label47.Location = new Point(172, 352);
@@ -772,7 +765,7 @@ namespace 家庭用コントローラー変換器
 			Label1102.Location = new Point(459, 367);
 			Label1003.Location = new Point(520, 352);
 			Label1004.Location = new Point(520, 367);
-			Label96.Location = new Point(VK_K, 394);
+			Label96.Location = new Point(75, 394);
 			Label81.Location = new Point(133, 394);
 			Label97.Location = new Point(211, 394);
 			Label98.Location = new Point(265, 394);
@@ -785,8 +778,8 @@ namespace 家庭用コントローラー変換器
 			Button3.Location = new Point(462, 404);
 			Label80.Location = new Point(19, 409);
 			Label102.Location = new Point(19, 424);
-			Label103.Location = new Point(VK_K, 424);
-			Label104.Location = new Point(VK_F8, 424);
+			Label103.Location = new Point(75, 424);
+			Label104.Location = new Point(119, 424);
 			Label105.Location = new Point(163, 424);
 			Label109.Location = new Point(203, 424);
 			Label111.Location = new Point(261, 424);
@@ -800,25 +793,25 @@ namespace 家庭用コントローラー変換器
 			Label114.Location = new Point(244, 542);
 			Label116.Location = new Point(356, 542);
 			Label117.Location = new Point(481, 542);
-			// VK_H is 0x48, so all three track bars start at x = 72. They line up with the labels
-			// at x = 12 on the same y values.
-			TrackBar1.Location = new Point(VK_H, 449);
-			TrackBar2.Location = new Point(VK_H, 482);
-			TrackBar4.Location = new Point(VK_H, 512);
+			// All three track bars start at x = 72. They line up with the labels at x = 12 on the
+			// same y values.
+			TrackBar1.Location = new Point(72, 449);
+			TrackBar2.Location = new Point(72, 482);
+			TrackBar4.Location = new Point(72, 512);
 			CheckBox2.Location = new Point(209, 512);
 			CheckBox5.Location = new Point(276, 512);
 			CheckBox6.Location = new Point(333, 512);
 			CheckBox8.Location = new Point(390, 512);
 			CheckBox3.Location = new Point(447, 512);
 			CheckBox4.Location = new Point(525, 512);
-			PictureBox1.Location = new Point(615, VK_Home);
-			PictureBox2.Location = new Point(615, VK_Home);
+			PictureBox1.Location = new Point(615, 36);
+			PictureBox2.Location = new Point(615, 36);
 			Button5.Location = new Point(615, 332);
 			Label6.Location = new Point(19, 133);
 			Label7.Location = new Point(59, 133);
-			// VK_Num3 is 0x63, so this column is at x = 99. That fills the 40-pixel grid 19, 59,
-			// 99, 139, 179, 219, 259 used by the labels and combo boxes below.
-			Label8.Location = new Point(VK_Num3, 133);
+			// The labels and combo boxes below lie on a 40-pixel grid: 19, 59, 99, 139, 179, 219,
+			// 259.
+			Label8.Location = new Point(99, 133);
 			Label9.Location = new Point(139, 133);
 			Label10.Location = new Point(179, 133);
 			Label11.Location = new Point(219, 133);
@@ -826,12 +819,12 @@ namespace 家庭用コントローラー変換器
 			Label39.Location = new Point(219, 200);
 			Label91.Location = new Point(19, 200);
 			Label92.Location = new Point(59, 200);
-			Label93.Location = new Point(VK_Num3, 200);
+			Label93.Location = new Point(99, 200);
 			Label94.Location = new Point(139, 200);
 			Label95.Location = new Point(179, 200);
 			ComboBox7.Location = new Point(19, 151);
 			ComboBox8.Location = new Point(59, 151);
-			ComboBox9.Location = new Point(VK_Num3, 151);
+			ComboBox9.Location = new Point(99, 151);
 			ComboBox10.Location = new Point(139, 151);
 			ComboBox11.Location = new Point(179, 151);
 			ComboBox12.Location = new Point(219, 151);
@@ -839,7 +832,7 @@ namespace 家庭用コントローラー変換器
 			ComboBox14.Location = new Point(219, 177);
 			ComboBox20.Location = new Point(19, 177);
 			ComboBox21.Location = new Point(59, 177);
-			ComboBox22.Location = new Point(VK_Num3, 177);
+			ComboBox22.Location = new Point(99, 177);
 			ComboBox23.Location = new Point(139, 177);
 			ComboBox24.Location = new Point(179, 177);
 			// These controls are positioned above and then hidden, so they keep their coordinates

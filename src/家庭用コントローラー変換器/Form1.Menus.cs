@@ -73,7 +73,7 @@ namespace 家庭用コントローラー変換器
                 // Every report below goes through this one setup packet, request 0x09 with value
                 // 0x201 and a length of 2 bytes, so each data array must stay exactly 2 bytes
                 // long.
-                LibUsbDotNet.Main.UsbSetupPacket Setup = new LibUsbDotNet.Main.UsbSetupPacket(VK_A, 0x09, 0x201, 0, 2);
+                LibUsbDotNet.Main.UsbSetupPacket Setup = new LibUsbDotNet.Main.UsbSetupPacket(0x41, 0x09, 0x201, 0, 2);
                 UsbDevice MyUsbDevice = UsbDevice.OpenUsbDevice(MyUsbFinder);
                 int length;
                 if (MyUsbDevice is null)

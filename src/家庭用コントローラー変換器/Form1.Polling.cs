@@ -169,7 +169,7 @@ namespace 家庭用コントローラー変換器
 					// This setup packet carries the two-byte commands below. The first byte
 					// selects the channel (0x03 light, 0x01 and 0x02 the two rumble loops), and
 					// the second byte is 1 for on and 0 for off.
-					UsbCtrlSetupPacket = new UsbSetupPacket(VK_A, 0x09, 0x201, 0, 2);
+					UsbCtrlSetupPacket = new UsbSetupPacket(0x41, 0x09, 0x201, 0, 2);
 					LEDON = new byte[] { 0x03, 0x01 };
 					LEDOFF = new byte[] { 0x03, 0x00 };
 					ShakingRoop = new byte[] { 0x01, 0x01 };
@@ -279,14 +279,14 @@ namespace 家庭用コントローラー変換器
 							{
 								// Left rumble uses a per-pass limit. While Label27 is YellowGreen,
 								// each pass sends "on" and increments shakelimitLeft. Once the
-								// count passes VK_7, the label turns Yellow and "off" is sent.
+								// count passes 55, the label turns Yellow and "off" is sent.
 								// Yellow matches neither on nor off, so rumble stays stopped until
 								// the label is set Black, which resets the count.
 								if ((Label27.ForeColor == Color.Black))
 								{
 									shakelimitLeft = 0;
 								}
-								XYZ = shakelimitLeft > VK_7;
+								XYZ = shakelimitLeft > 55;
 								if (XYZ)
 								{
 									Label27.ForeColor = Color.Yellow;
@@ -323,13 +323,13 @@ namespace 家庭用コントローラー変換器
 									}
 								}
 								// Right rumble follows the same scheme as left, using Label29,
-								// shakelimitRight and the VK_Insert limit.
+								// shakelimitRight and a limit of 45.
 								ggg = Label29.ForeColor == Color.Black;
 								if (ggg)
 								{
 									shakelimitRight = 0;
 								}
-								cacx = shakelimitRight > VK_Insert;
+								cacx = shakelimitRight > 45;
 								if (cacx)
 								{
 									Label29.ForeColor = Color.Yellow;
@@ -564,7 +564,7 @@ namespace 家庭用コントローラー変換器
 							byte StockArms;
 							if (ToolStripMenuItem2.Checked) StockArms = 0x0f;
 							else if (ToolStripMenuItem3.Checked) StockArms = 0x0e;
-							else if (ToolStripMenuItem4.Checked) StockArms = VK_ENTER;
+							else if (ToolStripMenuItem4.Checked) StockArms = 0x0d;
 							else if (ToolStripMenuItem5.Checked) StockArms = 0x0c;
 							else if (ToolStripMenuItem6.Checked) StockArms = 0x0b;
 							else if (ToolStripMenuItem7.Checked) StockArms = 0x0a;
@@ -655,7 +655,7 @@ namespace 家庭用コントローラー変換器
 								{
 									shakelimitLeft = 0;
 								}
-								if (shakelimitLeft > VK_7)
+								if (shakelimitLeft > 55)
 								{
 									Label27.ForeColor = Color.Yellow;
 									// In this mode, rumble is not sent as separate commands.
@@ -677,7 +677,7 @@ namespace 家庭用コントローラー変換器
 								{
 									shakelimitRight = 0;
 								}
-								if (shakelimitRight > VK_Insert)
+								if (shakelimitRight > 45)
 								{
 									Label29.ForeColor = Color.Yellow;
 									ASPS[1] = 0;
@@ -1009,7 +1009,7 @@ namespace 家庭用コントローラー変換器
 				byte[] N64OFF = new byte[] { 0x01, 0x00 };
 				byte[] PS2OFF = new byte[] { 0x02, 0x00 };
 				byte[] ModeNormal = new byte[] { 0x03, 0x00 };
-				UsbSetupPacket ResetSetupPacket = new UsbSetupPacket(VK_A, 0x09, 0x201, 0, 2);
+				UsbSetupPacket ResetSetupPacket = new UsbSetupPacket(0x41, 0x09, 0x201, 0, 2);
 				// The reset sends the light-off command and both rumble-off commands to the 0x0004
 				// device. The device is closed again whether or not the commands were sent.
 				MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
@@ -1074,7 +1074,7 @@ namespace 家庭用コントローラー変換器
 				byte[] N64OFF = new byte[] { 0x01, 0x00 };
 				byte[] PS2OFF = new byte[] { 0x02, 0x00 };
 				byte[] ModeNormal = new byte[] { 0x03, 0x00 };
-				UsbSetupPacket ResetSetupPacket = new UsbSetupPacket(VK_A, 0x09, 0x201, 0, 2);
+				UsbSetupPacket ResetSetupPacket = new UsbSetupPacket(0x41, 0x09, 0x201, 0, 2);
 				MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
 				if ((MyUsbDevice == null))
 				{
@@ -1134,7 +1134,7 @@ namespace 家庭用コントローラー変換器
 				byte[] N64OFF = new byte[] { 0x01, 0x00 };
 				byte[] PS2OFF = new byte[] { 0x02, 0x00 };
 				byte[] ModeNormal = new byte[] { 0x03, 0x00 };
-				UsbSetupPacket ResetSetupPacket = new UsbSetupPacket(VK_A, 0x09, 0x201, 0, 2);
+				UsbSetupPacket ResetSetupPacket = new UsbSetupPacket(0x41, 0x09, 0x201, 0, 2);
 				MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
 				if ((MyUsbDevice == null))
 				{
