@@ -15,7 +15,7 @@ namespace 家庭用コントローラー変換器
 {
 	public partial class Form1 : Form
 	{
-		private bool wooper;
+		private bool threadbusy;
 
 		/// <summary>
 		/// Every tick polls the joystick chosen in ComboBox1 with myjoyEX and shows its axes for the
@@ -77,94 +77,24 @@ namespace 家庭用コントローラー変換器
 			byte[] ShakingClose;
 			byte[] StopShakingClose;
 			UsbSetupPacket USBSend;
-			byte[] WiiSubIDKetsugobyte;
-			bool N64;
 			UsbDeviceFinder OpenFinder;
 			byte[] data;
 			LibUsbDotNet.UsbDevice MyUsbDevice = null;
-			bool W;
-			bool X;
-			bool Y;
-			bool Z;
-			bool ABC;
-			bool DEF;
 			IUsbDevice wholeUsbDevice;
-			bool FED;
-			bool CBA;
-			bool ZYX;
 			int bytesWritten;
-			bool WVU;
-			bool UVW;
-			bool XYZ;
-			bool YZX;
-			bool ZXY;
-			bool bdffff;
-			bool aaaa;
-			bool ccci;
-			bool ggg;
-			bool cacx;
-			bool bbbb;
-			bool haha;
-			bool WE;
-			bool WG;
-			bool AD;
-			bool PDCOT;
-			bool hofe;
-			bool GAT;
-			bool UY;
 			UsbEndpointReader SSEndpointReader;
 			int lengths;
-			bool IAA;
-			bool IV;
-			bool TOF;
-			bool DE;
-			bool FG;
-			bool OL;
-			bool Skmet;
-			object X2;
-			object X3;
-			bool ZX;
-			bool XZ;
-			bool ZY;
-			bool MU;
-			bool XY3;
-			bool ASADSI;
-			bool DD;
-			bool QC;
-			bool SUSA;
-			bool HABO;
-			bool MAP;
-			bool KLM;
-			bool NJ;
-			bool BG;
-			bool SF;
-			bool HO;
-			bool MO;
-			bool PQ;
-			bool QR;
-			bool RS;
-			bool O6;
-			bool OL2;
-			bool ABO;
-			bool OAMO;
-			bool KL;
-			bool OMZ;
-			bool FCG;
-			bool DYU;
-			bool ZO;
-			bool OS;
-			bool RT;
-			bool TN;
-			bool NO;
+			object HyperBcd2;
+			object HyperBcd;
 			try
 			{
-				// wooper is a re-entry guard. A call that arrives while a pass is still running
-				// does nothing. The flag is cleared at the end of a pass that completes, and by
-				// the catch blocks of one that fails.
-				if (wooper == false)
+				// threadbusy is a re-entry guard. A call that arrives while a pass is still
+				// running does nothing. The flag is cleared at the end of a pass that completes,
+				// and by the catch blocks of one that fails.
+				if (threadbusy == false)
 				{
-					wooper = true;
-					wooperlooper = "1";
+					threadbusy = true;
+					threadbusysign = "1";
 					EC = ErrorCode.None;
 					// This setup packet carries the two-byte commands below. The first byte
 					// selects the channel (0x03 light, 0x01 and 0x02 the two rumble loops), and
@@ -179,11 +109,9 @@ namespace 家庭用コントローラー変換器
 					// This setup packet sends the eight-byte feedback report used by the
 					// SelectUSBCont 2 and 3 branch.
 					USBSend = new UsbSetupPacket(0x40, 0x09, 0x301, 0, 2);
-					WiiSubIDKetsugobyte = new byte[] { 0x00, 0x00, 0x8A, 0x16, 0x88, 0x08, 0x88, 0x08 };
 					// SelectUSBCont picks the device: 1, 2/3, 4, 5–8 and 9 each open a different
 					// vendor/product ID. Any other value skips straight to the frame counter.
-					N64 = SelectUSBCont == 1;
-					if (N64)
+					if (SelectUSBCont == 1)
 					{
 						OpenFinder = new UsbDeviceFinder(0x0AE4, 0x0004);
 						data = new byte[8];
@@ -193,22 +121,18 @@ namespace 家庭用コントローラー変換器
 							// Status text follows the interface language, which is read from
 							// Label166. The label is written only when its text changes, which
 							// avoids redrawing on every pass.
-							W = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-							if (W)
+							if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 							{
-								X = Operators.CompareString(Label90.Text, "Type2/MTC(P5-B8)が見つかりません", false) != 0;
-								if (X)
+								if (Operators.CompareString(Label90.Text, "Type2/MTC(P5-B8)が見つかりません", false) != 0)
 								{
 									Label90.Text = "Type2/MTC(P5-B8)が見つかりません";
 								}
 							}
 							else
 							{
-								X = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-								if (X)
+								if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 								{
-									Y = Operators.CompareString(Label90.Text, "Type2/MTC(P5-B8) Not Found", false) != 0;
-									if (Y)
+									if (Operators.CompareString(Label90.Text, "Type2/MTC(P5-B8) Not Found", false) != 0)
 									{
 										Label90.Text = "Type2/MTC(P5-B8) Not Found";
 									}
@@ -217,22 +141,18 @@ namespace 家庭用コントローラー変換器
 						}
 						else
 						{
-							Z = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-							if (Z)
+							if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 							{
-								ABC = Operators.CompareString(Label90.Text, "接続:Type2/MTC(P5-B8)", false) != 0;
-								if (ABC)
+								if (Operators.CompareString(Label90.Text, "接続:Type2/MTC(P5-B8)", false) != 0)
 								{
 									Label90.Text = "接続:Type2/MTC(P5-B8)";
 								}
 							}
 							else
 							{
-								DEF = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-								if (DEF)
+								if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 								{
-									FED = Operators.CompareString(Label90.Text, "Type2/MTC(P5-B8) Connected", false) != 0;
-									if (FED)
+									if (Operators.CompareString(Label90.Text, "Type2/MTC(P5-B8) Connected", false) != 0)
 									{
 										Label90.Text = "Type2/MTC(P5-B8) Connected";
 									}
@@ -242,30 +162,26 @@ namespace 家庭用コントローラー変換器
 							// configuration set and interface 0 claimed before transfers. Other
 							// driver types skip this step.
 							wholeUsbDevice = MyUsbDevice as IUsbDevice;
-							CBA = !ReferenceEquals(wholeUsbDevice, null);
-							if (CBA)
+							if (!ReferenceEquals(wholeUsbDevice, null))
 							{
 								wholeUsbDevice.SetConfiguration(1);
 								wholeUsbDevice.ClaimInterface(0);
 							}
 							// Label28's colour is the light switch: YellowGreen turns it on and
 							// Black turns it off. Any other colour sends nothing.
-							ZYX = Label28.ForeColor == Color.YellowGreen;
-							if (ZYX)
+							if (Label28.ForeColor == Color.YellowGreen)
 							{
 								// Feedback is sent unless the disable menu item is checked. Game
 								// ID 9901 overrides the menu and always sends. The same test
 								// guards every transfer in the main path.
-								WVU = !DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901;
-								if (WVU)
+								if (!DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901)
 								{
 									MyUsbDevice.ControlTransfer(ref UsbCtrlSetupPacket, LEDON, LEDON.Length, out bytesWritten);
 								}
 							}
 							else if (Label28.ForeColor == Color.Black)
 							{
-								UVW = !DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901;
-								if (UVW)
+								if (!DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901)
 								{
 									MyUsbDevice.ControlTransfer(ref UsbCtrlSetupPacket, LEDOFF, LEDOFF.Length, out bytesWritten);
 								}
@@ -286,23 +202,19 @@ namespace 家庭用コントローラー変換器
 								{
 									shakelimitLeft = 0;
 								}
-								XYZ = shakelimitLeft > 55;
-								if (XYZ)
+								if (shakelimitLeft > 55)
 								{
 									Label27.ForeColor = Color.Yellow;
-									YZX = !DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901;
-									if (YZX)
+									if (!DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901)
 									{
 										MyUsbDevice.ControlTransfer(ref UsbCtrlSetupPacket, StopShakingRoop, StopShakingRoop.Length, out bytesWritten);
 									}
 								}
 								else
 								{
-									ZXY = Label27.ForeColor == Color.YellowGreen;
-									if (ZXY)
+									if (Label27.ForeColor == Color.YellowGreen)
 									{
-										bdffff = !DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901;
-										if (bdffff)
+										if (!DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901)
 										{
 											MyUsbDevice.ControlTransfer(ref UsbCtrlSetupPacket, ShakingRoop, ShakingRoop.Length, out bytesWritten);
 										}
@@ -310,11 +222,9 @@ namespace 家庭用コントローラー変換器
 									}
 									else
 									{
-										aaaa = Label27.ForeColor == Color.Black;
-										if (aaaa)
+										if (Label27.ForeColor == Color.Black)
 										{
-											ccci = !DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901;
-											if (ccci)
+											if (!DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901)
 											{
 												MyUsbDevice.ControlTransfer(ref UsbCtrlSetupPacket, StopShakingRoop, StopShakingRoop.Length, out bytesWritten);
 											}
@@ -324,28 +234,23 @@ namespace 家庭用コントローラー変換器
 								}
 								// Right rumble follows the same scheme as left, using Label29,
 								// shakelimitRight and a limit of 45.
-								ggg = Label29.ForeColor == Color.Black;
-								if (ggg)
+								if (Label29.ForeColor == Color.Black)
 								{
 									shakelimitRight = 0;
 								}
-								cacx = shakelimitRight > 45;
-								if (cacx)
+								if (shakelimitRight > 45)
 								{
 									Label29.ForeColor = Color.Yellow;
-									bbbb = !DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901;
-									if (bbbb)
+									if (!DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901)
 									{
 										MyUsbDevice.ControlTransfer(ref UsbCtrlSetupPacket, StopShakingClose, StopShakingClose.Length, out bytesWritten);
 									}
 								}
 								else
 								{
-									haha = Label29.ForeColor == Color.YellowGreen;
-									if (haha)
+									if (Label29.ForeColor == Color.YellowGreen)
 									{
-										WE = !DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901;
-										if (WE)
+										if (!DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901)
 										{
 											MyUsbDevice.ControlTransfer(ref UsbCtrlSetupPacket, ShakingClose, ShakingClose.Length, out bytesWritten);
 										}
@@ -353,11 +258,9 @@ namespace 家庭用コントローラー変換器
 									}
 									else
 									{
-										WG = Label29.ForeColor == Color.Black;
-										if (WG)
+										if (Label29.ForeColor == Color.Black)
 										{
-											AD = !DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901;
-											if (AD)
+											if (!DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901)
 											{
 												MyUsbDevice.ControlTransfer(ref UsbCtrlSetupPacket, StopShakingClose, StopShakingClose.Length, out bytesWritten);
 											}
@@ -371,11 +274,9 @@ namespace 家庭用コントローラー変換器
 							// zero bytes come back, the decoded string is empty and Label89 keeps
 							// its previous contents.
 							EC = SSEndpointReader.Read(data, 20, out lengths);
-							PDCOT = Operators.CompareString(System.Text.Encoding.Default.GetString(data, 0, lengths), "", false) != 0;
-							if (PDCOT)
+							if (Operators.CompareString(System.Text.Encoding.Default.GetString(data, 0, lengths), "", false) != 0)
 							{
-								hofe = Operators.CompareString(Label89.Text, BitConverter.ToString(data).Replace(" - ", string.Empty), false) != 0;
-								if (hofe)
+								if (Operators.CompareString(Label89.Text, BitConverter.ToString(data).Replace(" - ", string.Empty), false) != 0)
 								{
 									// Label89 shows the whole buffer as hex without separators,
 									// for example "0A1B00…". The full buffer is shown even if the
@@ -385,11 +286,9 @@ namespace 家庭用コントローラー変換器
 							}
 							// The device is closed and the library shut down on every pass. The
 							// next pass must reopen the device from scratch.
-							GAT = MyUsbDevice != null;
-							if (GAT)
+							if (MyUsbDevice != null)
 							{
-								UY = MyUsbDevice.IsOpen;
-								if (UY)
+								if (MyUsbDevice.IsOpen)
 								{
 									MyUsbDevice.Close();
 								}
@@ -400,31 +299,25 @@ namespace 家庭用コントローラー変換器
 					}
 					else if (SelectUSBCont == 2 | SelectUSBCont == 3)
 					{
-						// IAA separates mode 2 from mode 3. Both modes use the same device and the
-						// same report; only the status text differs.
-						IAA = SelectUSBCont == 2;
-						byte[] ASPS = new byte[8];
-						byte[] UNIQUE = new byte[6];
+						// Modes 2 and 3 use the same device and the same report; only the status
+						// text differs.
+						byte[] ShinkansenData = new byte[8];
 						OpenFinder = new UsbDeviceFinder(0x0AE4, 0x0005);
 						MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
 						if (MyUsbDevice == null)
 						{
-							IV = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-							if (IV)
+							if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 							{
-								TOF = Operators.CompareString(Label90.Text, "新幹線コントローラーが見つかりません", false) != 0;
-								if (TOF)
+								if (Operators.CompareString(Label90.Text, "新幹線コントローラーが見つかりません", false) != 0)
 								{
 									Label90.Text = "新幹線コントローラーが見つかりません";
 								}
 							}
 							else
 							{
-								DE = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-								if (DE)
+								if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 								{
-									FG = Operators.CompareString(Label90.Text, "Shinkansen Controller Not Found", false) != 0;
-									if (FG)
+									if (Operators.CompareString(Label90.Text, "Shinkansen Controller Not Found", false) != 0)
 									{
 										Label90.Text = "Shinkansen Controller Not Found";
 									}
@@ -433,24 +326,20 @@ namespace 家庭用コントローラー変換器
 						}
 						else
 						{
-							if (IAA)
+							if (SelectUSBCont == 2)
 							{
-								IV = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-								if (IV)
+								if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 								{
-									TOF = Operators.CompareString(Label90.Text, "新幹線コントローラーが接続されています", false) != 0;
-									if (TOF)
+									if (Operators.CompareString(Label90.Text, "新幹線コントローラーが接続されています", false) != 0)
 									{
 										Label90.Text = "新幹線コントローラーが接続されています";
 									}
 								}
 								else
 								{
-									DE = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-									if (DE)
+									if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 									{
-										FG = Operators.CompareString(Label90.Text, "Shinkansen Controller Connected", false) != 0;
-										if (FG)
+										if (Operators.CompareString(Label90.Text, "Shinkansen Controller Connected", false) != 0)
 										{
 											Label90.Text = "Shinkansen Controller Connected";
 										}
@@ -459,25 +348,20 @@ namespace 家庭用コントローラー変換器
 							}
 							else
 							{
-								MU = SelectUSBCont == 3;
-								if (MU)
+								if (SelectUSBCont == 3)
 								{
-									XY3 = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-									if (XY3)
+									if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 									{
-										ZX = Operators.CompareString(Label90.Text, "新幹線コントローラー・リバースモード", false) != 0;
-										if (ZX)
+										if (Operators.CompareString(Label90.Text, "新幹線コントローラー・リバースモード", false) != 0)
 										{
 											Label90.Text = "新幹線コントローラー・リバースモード";
 										}
 									}
 									else
 									{
-										XZ = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-										if (XZ)
+										if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 										{
-											ZY = Operators.CompareString(Label90.Text, "Shinkansen Controller Reverse Mode", false) != 0;
-											if (ZY)
+											if (Operators.CompareString(Label90.Text, "Shinkansen Controller Reverse Mode", false) != 0)
 											{
 												Label90.Text = "Shinkansen Controller Reverse Mode ";
 											}
@@ -486,8 +370,7 @@ namespace 家庭用コントローラー変換器
 								}
 							}
 							wholeUsbDevice = MyUsbDevice as IUsbDevice;
-							Skmet = !ReferenceEquals(wholeUsbDevice, null);
-							if (Skmet)
+							if (!ReferenceEquals(wholeUsbDevice, null))
 							{
 								wholeUsbDevice.SetConfiguration(1);
 								wholeUsbDevice.ClaimInterface(0);
@@ -534,14 +417,13 @@ namespace 家庭用コントローラー変換器
 							// 1×96 + 123 = 291 = 0x123, which splits into high byte 0x01 and low
 							// byte 0x23. For 999 the result is 0x999, giving high 0x09 and low
 							// 0x99.
-							X2 = Operators.AddObject(Conversion.Int((Conversions.ToDouble(Label105.Text) / 10d)) * 6d + Conversion.Int((Conversions.ToDouble(Label105.Text) / 100d)) * 96d, Conversion.Int(Label105.Text));
+							HyperBcd2 = Operators.AddObject(Conversion.Int((Conversions.ToDouble(Label105.Text) / 10d)) * 6d + Conversion.Int((Conversions.ToDouble(Label105.Text) / 100d)) * 96d, Conversion.Int(Label105.Text));
 							object HyperHi2, HyperLo2;
-							HyperHi2 = RuntimeHelpers.GetObjectValue(Conversion.Int(Operators.DivideObject(X2, 256))); // HIBYTE
-							HyperLo2 = RuntimeHelpers.GetObjectValue(Operators.SubtractObject(X2, Conversion.Int(Operators.MultiplyObject(HyperHi2, 256)))); // LOBYTE
+							HyperHi2 = RuntimeHelpers.GetObjectValue(Conversion.Int(Operators.DivideObject(HyperBcd2, 256))); // HIBYTE
+							HyperLo2 = RuntimeHelpers.GetObjectValue(Operators.SubtractObject(HyperBcd2, Conversion.Int(Operators.MultiplyObject(HyperHi2, 256)))); // LOBYTE
 							// Values above 999 do not fit three BCD digits, so both bytes are
 							// forced to 0xFF.
-							OL = Operators.ConditionalCompareObjectGreater(Conversion.Int(Label105.Text), 999, false);
-							if (OL)
+							if (Operators.ConditionalCompareObjectGreater(Conversion.Int(Label105.Text), 999, false))
 							{
 								HyperHi2 = 0xFF;
 								HyperLo2 = 0xFF;
@@ -561,30 +443,30 @@ namespace 家庭用コントローラー変換器
 							}
 							// The checked menu item sets the divisor used to compute the motor
 							// speed. When no item is checked, 0x0f is used.
-							byte StockArms;
-							if (ToolStripMenuItem2.Checked) StockArms = 0x0f;
-							else if (ToolStripMenuItem3.Checked) StockArms = 0x0e;
-							else if (ToolStripMenuItem4.Checked) StockArms = 0x0d;
-							else if (ToolStripMenuItem5.Checked) StockArms = 0x0c;
-							else if (ToolStripMenuItem6.Checked) StockArms = 0x0b;
-							else if (ToolStripMenuItem7.Checked) StockArms = 0x0a;
-							else if (ToolStripMenuItem8.Checked) StockArms = 0x09;
-							else if (ToolStripMenuItem9.Checked) StockArms = 0x08;
-							else if (ToolStripMenuItem10.Checked) StockArms = 0x07;
-							else if (ToolStripMenuItem11.Checked) StockArms = 0x06;
-							else if (ToolStripMenuItem12.Checked) StockArms = 0x05;
-							else if (ToolStripMenuItem13.Checked) StockArms = 0x04;
-							else if (ToolStripMenuItem14.Checked) StockArms = 0x03;
-							else if (ToolStripMenuItem15.Checked) StockArms = 0x02;
-							else if (ToolStripMenuItem16.Checked) StockArms = 0x01;
-							else if (ToolStripMenuItem17.Checked) StockArms = 0x10;
-							else if (ToolStripMenuItem18.Checked) StockArms = 0x11;
-							else if (ToolStripMenuItem19.Checked) StockArms = 0x12;
-							else StockArms = 0x0f;
+							byte LedMultiplier;
+							if (ToolStripMenuItem2.Checked) LedMultiplier = 0x0f;
+							else if (ToolStripMenuItem3.Checked) LedMultiplier = 0x0e;
+							else if (ToolStripMenuItem4.Checked) LedMultiplier = 0x0d;
+							else if (ToolStripMenuItem5.Checked) LedMultiplier = 0x0c;
+							else if (ToolStripMenuItem6.Checked) LedMultiplier = 0x0b;
+							else if (ToolStripMenuItem7.Checked) LedMultiplier = 0x0a;
+							else if (ToolStripMenuItem8.Checked) LedMultiplier = 0x09;
+							else if (ToolStripMenuItem9.Checked) LedMultiplier = 0x08;
+							else if (ToolStripMenuItem10.Checked) LedMultiplier = 0x07;
+							else if (ToolStripMenuItem11.Checked) LedMultiplier = 0x06;
+							else if (ToolStripMenuItem12.Checked) LedMultiplier = 0x05;
+							else if (ToolStripMenuItem13.Checked) LedMultiplier = 0x04;
+							else if (ToolStripMenuItem14.Checked) LedMultiplier = 0x03;
+							else if (ToolStripMenuItem15.Checked) LedMultiplier = 0x02;
+							else if (ToolStripMenuItem16.Checked) LedMultiplier = 0x01;
+							else if (ToolStripMenuItem17.Checked) LedMultiplier = 0x10;
+							else if (ToolStripMenuItem18.Checked) LedMultiplier = 0x11;
+							else if (ToolStripMenuItem19.Checked) LedMultiplier = 0x12;
+							else LedMultiplier = 0x0f;
 							// The motor speed is Label103 divided by the divisor and rounded up.
 							// For example, 300 / 15 gives 20 and 301 / 15 gives 21. Results are
 							// capped at 22.
-							object MotorSpeed8 = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(null, typeof(Math), "Ceiling", new object[] { Operators.DivideObject(Conversion.Int(Label103.Text), StockArms) }, null, null, null));
+							object MotorSpeed8 = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(null, typeof(Math), "Ceiling", new object[] { Operators.DivideObject(Conversion.Int(Label103.Text), LedMultiplier) }, null, null, null));
 							if (Operators.ConditionalCompareObjectGreater(MotorSpeed8, 22, false))
 							{
 								MotorSpeed8 = 22;
@@ -592,10 +474,10 @@ namespace 家庭用コントローラー変換器
 							}
 							// Label103 gets the same BCD packing as Label105 and becomes the
 							// second byte pair of the report.
-							X3 = Operators.AddObject(Conversion.Int((Conversions.ToDouble(Label103.Text) / 10d)) * 6d + Conversion.Int((Conversions.ToDouble(Label103.Text) / 100d)) * 96d, Conversion.Int(Label103.Text));
+							HyperBcd = Operators.AddObject(Conversion.Int((Conversions.ToDouble(Label103.Text) / 10d)) * 6d + Conversion.Int((Conversions.ToDouble(Label103.Text) / 100d)) * 96d, Conversion.Int(Label103.Text));
 							object HyperHi, HyperLo;
-							HyperHi = RuntimeHelpers.GetObjectValue(Conversion.Int(Operators.DivideObject(X3, 256))); // HIBYTE
-							HyperLo = RuntimeHelpers.GetObjectValue(Operators.SubtractObject(X3, Conversion.Int(Operators.MultiplyObject(HyperHi, 256)))); // LOBYTE
+							HyperHi = RuntimeHelpers.GetObjectValue(Conversion.Int(Operators.DivideObject(HyperBcd, 256))); // HIBYTE
+							HyperLo = RuntimeHelpers.GetObjectValue(Operators.SubtractObject(HyperBcd, Conversion.Int(Operators.MultiplyObject(HyperHi, 256)))); // LOBYTE
 							// When Label103 is above 999, both bytes become 0xFF and the motor
 							// speed is also forced to 0.
 							if (Operators.ConditionalCompareObjectGreater(Conversion.Int(Label103.Text), 999, false))
@@ -642,8 +524,8 @@ namespace 家庭用コントローラー変換器
 							// screen. Label110 and Label114 show the packed BCD numbers in decimal
 							// form.
 							Label106.Text = Conversions.ToString(StickMotorX8);
-							Label110.Text = Conversions.ToString(X3);
-							Label114.Text = Conversions.ToString(X2);
+							Label110.Text = Conversions.ToString(HyperBcd);
+							Label114.Text = Conversions.ToString(HyperBcd2);
 							Label116.Text = Conversions.ToString(MotorSpeed8);
 							Label117.Text = Conversions.ToString(flowbreaker);
 							if (Operators.CompareString(ComboBox2.Text, "0", false) == 0)
@@ -661,16 +543,16 @@ namespace 家庭用コントローラー変換器
 									// In this mode, rumble is not sent as separate commands.
 									// Instead, it fills bytes 0 and 1 of the report. The same
 									// counters and limits apply as in the type-1 branch.
-									ASPS[0] = 0;
+									ShinkansenData[0] = 0;
 								}
 								else if (Label27.ForeColor == Color.YellowGreen)
 								{
-									ASPS[0] = 1;
+									ShinkansenData[0] = 1;
 									shakelimitLeft += 1;
 								}
 								else if (Label27.ForeColor == Color.Black)
 								{
-									ASPS[0] = 0;
+									ShinkansenData[0] = 0;
 									shakelimitLeft = 0;
 								}
 								if ((Label29.ForeColor == Color.Black))
@@ -680,45 +562,41 @@ namespace 家庭用コントローラー変換器
 								if (shakelimitRight > 45)
 								{
 									Label29.ForeColor = Color.Yellow;
-									ASPS[1] = 0;
+									ShinkansenData[1] = 0;
 								}
 								else if (Label29.ForeColor == Color.YellowGreen)
 								{
-									ASPS[1] = 1;
+									ShinkansenData[1] = 1;
 									shakelimitRight += 1;
 								}
 								else if (Label29.ForeColor == Color.Black)
 								{
-									ASPS[1] = 0;
+									ShinkansenData[1] = 0;
 									shakelimitRight = 0;
 								}
 							}
 							// Report layout: left rumble, right rumble, stick, motor speed, then
 							// the Label103 pair (low byte, high byte) and the Label105 pair (low
 							// byte, high byte).
-							byte[] buffer = new byte[] { ASPS[0], ASPS[1], StickMotorX8, Conversions.ToByte(MotorSpeed8), Conversions.ToByte(HyperLo), Conversions.ToByte(HyperHi), Conversions.ToByte(HyperLo2), Conversions.ToByte(HyperHi2) };
+							byte[] buffer = new byte[] { ShinkansenData[0], ShinkansenData[1], StickMotorX8, Conversions.ToByte(MotorSpeed8), Conversions.ToByte(HyperLo), Conversions.ToByte(HyperHi), Conversions.ToByte(HyperLo2), Conversions.ToByte(HyperHi2) };
 							if (!DisablePS2USBFeedbackToolStripMenuItem.Checked | SelectGameID == 9901)
 							{
 								MyUsbDevice.ControlTransfer(ref USBSend, buffer, buffer.Length, out bytesWritten);
 							}
 							SSEndpointReader = MyUsbDevice.OpenEndpointReader(ReadEndpointID.Ep01);
-							// The input read reuses ASPS. This is safe at this point because the
-							// report above was already copied into its own array.
-							EC = SSEndpointReader.Read(ASPS, 20, out lengths);
-							ASADSI = Operators.CompareString(System.Text.Encoding.Default.GetString(ASPS, 0, lengths), "", false) != 0;
-							if (ASADSI)
+							// The input read reuses ShinkansenData. This is safe at this point because
+							// the report above was already copied into its own array.
+							EC = SSEndpointReader.Read(ShinkansenData, 20, out lengths);
+							if (Operators.CompareString(System.Text.Encoding.Default.GetString(ShinkansenData, 0, lengths), "", false) != 0)
 							{
-								DD = Operators.CompareString(Label89.Text, BitConverter.ToString(ASPS).Replace(" - ", string.Empty), false) != 0;
-								if (DD)
+								if (Operators.CompareString(Label89.Text, BitConverter.ToString(ShinkansenData).Replace(" - ", string.Empty), false) != 0)
 								{
-									Label89.Text = BitConverter.ToString(ASPS).Replace("-", string.Empty);
+									Label89.Text = BitConverter.ToString(ShinkansenData).Replace("-", string.Empty);
 								}
 							}
-							QC = MyUsbDevice != null;
-							if (QC)
+							if (MyUsbDevice != null)
 							{
-								SUSA = MyUsbDevice.IsOpen;
-								if (SUSA)
+								if (MyUsbDevice.IsOpen)
 								{
 									MyUsbDevice.Close();
 								}
@@ -730,26 +608,22 @@ namespace 家庭用コントローラー変換器
 					else if (SelectUSBCont == 4)
 					{
 						OpenFinder = new UsbDeviceFinder(0x0AE4, 0x0007);
-						byte[] ASPS3 = new byte[8];
+						byte[] RyojoData = new byte[8];
 						MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
 						if (MyUsbDevice == null)
 						{
-							HABO = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-							if (HABO)
+							if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 							{
-								MAP = Operators.CompareString(Label90.Text, "旅情編コントローラーが見つかりません", false) != 0;
-								if (MAP)
+								if (Operators.CompareString(Label90.Text, "旅情編コントローラーが見つかりません", false) != 0)
 								{
 									Label90.Text = "旅情編コントローラーが見つかりません";
 								}
 							}
 							else
 							{
-								KLM = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-								if (KLM)
+								if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 								{
-									NJ = Operators.CompareString(Label90.Text, "Ryojo-Hen Controller Not Found", false) != 0;
-									if (NJ)
+									if (Operators.CompareString(Label90.Text, "Ryojo-Hen Controller Not Found", false) != 0)
 									{
 										Label90.Text = "Ryojo-Hen Controller Not Found";
 									}
@@ -758,22 +632,18 @@ namespace 家庭用コントローラー変換器
 						}
 						else
 						{
-							HABO = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-							if (HABO)
+							if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 							{
-								MAP = Operators.CompareString(Label90.Text, "旅情編コントローラー接続中", false) != 0;
-								if (MAP)
+								if (Operators.CompareString(Label90.Text, "旅情編コントローラー接続中", false) != 0)
 								{
 									Label90.Text = "旅情編コントローラー接続中";
 								}
 							}
 							else
 							{
-								KLM = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-								if (KLM)
+								if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 								{
-									NJ = Operators.CompareString(Label90.Text, "Ryojo-Hen Controller Connected", false) != 0;
-									if (NJ)
+									if (Operators.CompareString(Label90.Text, "Ryojo-Hen Controller Connected", false) != 0)
 									{
 										Label90.Text = "Ryojo-Hen Controller Connected";
 									}
@@ -782,24 +652,20 @@ namespace 家庭用コントローラー変換器
 							// Modes 4, 5–8 and 9 only read input and show it. They send no
 							// feedback.
 							SSEndpointReader = MyUsbDevice.OpenEndpointReader(ReadEndpointID.Ep01);
-							EC = SSEndpointReader.Read(ASPS3, 20, out lengths);
-							BG = Operators.CompareString(System.Text.Encoding.Default.GetString(ASPS3, 0, lengths), "", false) == 0;
-							if (BG)
+							EC = SSEndpointReader.Read(RyojoData, 20, out lengths);
+							if (Operators.CompareString(System.Text.Encoding.Default.GetString(RyojoData, 0, lengths), "", false) == 0)
 							{
 							}
 							else
 							{
-								SF = Operators.CompareString(Label89.Text, BitConverter.ToString(ASPS3).Replace(" - ", string.Empty), false) != 0;
-								if (SF)
+								if (Operators.CompareString(Label89.Text, BitConverter.ToString(RyojoData).Replace(" - ", string.Empty), false) != 0)
 								{
-									Label89.Text = BitConverter.ToString(ASPS3).Replace("-", string.Empty);
+									Label89.Text = BitConverter.ToString(RyojoData).Replace("-", string.Empty);
 								}
 							}
-							HO = MyUsbDevice != null;
-							if (HO)
+							if (MyUsbDevice != null)
 							{
-								MO = MyUsbDevice.IsOpen;
-								if (MO)
+								if (MyUsbDevice.IsOpen)
 								{
 									MyUsbDevice.Close();
 								}
@@ -811,26 +677,22 @@ namespace 家庭用コントローラー変換器
 					else if (SelectUSBCont == 5 | SelectUSBCont == 6 | SelectUSBCont == 7 | SelectUSBCont == 8)
 					{
 						OpenFinder = new UsbDeviceFinder(0x0AE4, 0x0101);
-						byte[] ASPSAPS = new byte[8];
+						byte[] MtcData = new byte[8];
 						MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
 						if (MyUsbDevice == null)
 						{
-							PQ = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-							if (PQ)
+							if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 							{
-								QR = Operators.CompareString(Label90.Text, "MTCが見つかりません", false) != 0;
-								if (QR)
+								if (Operators.CompareString(Label90.Text, "MTCが見つかりません", false) != 0)
 								{
 									Label90.Text = "MTCが見つかりません";
 								}
 							}
 							else
 							{
-								RS = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-								if (RS)
+								if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 								{
-									O6 = Operators.CompareString(Label90.Text, "MTC Not Found", false) != 0;
-									if (O6)
+									if (Operators.CompareString(Label90.Text, "MTC Not Found", false) != 0)
 									{
 										Label90.Text = "MTC Not Found";
 									}
@@ -839,46 +701,38 @@ namespace 家庭用コントローラー変換器
 						}
 						else
 						{
-							PQ = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-							if (PQ)
+							if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 							{
-								QR = Operators.CompareString(Label90.Text, "MTC接続中", false) != 0;
-								if (QR)
+								if (Operators.CompareString(Label90.Text, "MTC接続中", false) != 0)
 								{
 									Label90.Text = "MTC接続中";
 								}
 							}
 							else
 							{
-								RS = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-								if (RS)
+								if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 								{
-									O6 = Operators.CompareString(Label90.Text, "MTC Connected", false) != 0;
-									if (O6)
+									if (Operators.CompareString(Label90.Text, "MTC Connected", false) != 0)
 									{
 										Label90.Text = "MTC Connected";
 									}
 								}
 							}
 							SSEndpointReader = MyUsbDevice.OpenEndpointReader(ReadEndpointID.Ep01);
-							EC = SSEndpointReader.Read(ASPSAPS, 20, out lengths);
-							OL2 = Operators.CompareString(System.Text.Encoding.Default.GetString(ASPSAPS, 0, lengths), "", false) == 0;
-							if (OL2)
+							EC = SSEndpointReader.Read(MtcData, 20, out lengths);
+							if (Operators.CompareString(System.Text.Encoding.Default.GetString(MtcData, 0, lengths), "", false) == 0)
 							{
 							}
 							else
 							{
-								ABO = Operators.CompareString(Label89.Text, BitConverter.ToString(ASPSAPS).Replace(" - ", string.Empty), false) != 0;
-								if (ABO)
+								if (Operators.CompareString(Label89.Text, BitConverter.ToString(MtcData).Replace(" - ", string.Empty), false) != 0)
 								{
-									Label89.Text = BitConverter.ToString(ASPSAPS).Replace("-", string.Empty);
+									Label89.Text = BitConverter.ToString(MtcData).Replace("-", string.Empty);
 								}
 							}
-							OAMO = MyUsbDevice != null;
-							if (OAMO)
+							if (MyUsbDevice != null)
 							{
-								KL = MyUsbDevice.IsOpen;
-								if (KL)
+								if (MyUsbDevice.IsOpen)
 								{
 									MyUsbDevice.Close();
 								}
@@ -890,26 +744,22 @@ namespace 家庭用コントローラー変換器
 					else if (SelectUSBCont == 9)
 					{
 						OpenFinder = new UsbDeviceFinder(0x1C06, 0x77A7);
-						byte[] ASPSAPC = new byte[8];
+						byte[] KeihinData = new byte[8];
 						MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
 						if (MyUsbDevice == null)
 						{
-							OMZ = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-							if (OMZ)
+							if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 							{
-								FCG = Operators.CompareString(Label90.Text, "京浜(MTC P5-B5)が見つかりません", false) != 0;
-								if (FCG)
+								if (Operators.CompareString(Label90.Text, "京浜(MTC P5-B5)が見つかりません", false) != 0)
 								{
 									Label90.Text = "京浜(MTC P5-B5)が見つかりません";
 								}
 							}
 							else
 							{
-								DYU = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-								if (DYU)
+								if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 								{
-									ZO = Operators.CompareString(Label90.Text, "cotm02001(MTC P5-B5) Not Found", false) != 0;
-									if (ZO)
+									if (Operators.CompareString(Label90.Text, "cotm02001(MTC P5-B5) Not Found", false) != 0)
 									{
 										Label90.Text = "cotm02001(MTC P5-B5) Not Found";
 									}
@@ -918,46 +768,38 @@ namespace 家庭用コントローラー変換器
 						}
 						else
 						{
-							OMZ = Operators.CompareString(Label166.Text, "機種指定", false) == 0;
-							if (OMZ)
+							if (Operators.CompareString(Label166.Text, "機種指定", false) == 0)
 							{
-								FCG = Operators.CompareString(Label90.Text, "京浜(MTC P5-B5)接続中", false) != 0;
-								if (FCG)
+								if (Operators.CompareString(Label90.Text, "京浜(MTC P5-B5)接続中", false) != 0)
 								{
 									Label90.Text = "京浜(MTC P5-B5)接続中";
 								}
 							}
 							else
 							{
-								DYU = Operators.CompareString(Label166.Text, "Convert Type", false) == 0;
-								if (DYU)
+								if (Operators.CompareString(Label166.Text, "Convert Type", false) == 0)
 								{
-									ZO = Operators.CompareString(Label90.Text, "cotm02001(MTC P5-B5) Connected", false) != 0;
-									if (ZO)
+									if (Operators.CompareString(Label90.Text, "cotm02001(MTC P5-B5) Connected", false) != 0)
 									{
 										Label90.Text = "cotm02001(MTC P5-B5) Connected";
 									}
 								}
 							}
 							SSEndpointReader = MyUsbDevice.OpenEndpointReader(ReadEndpointID.Ep01);
-							EC = SSEndpointReader.Read(ASPSAPC, 20, out lengths);
-							OS = Operators.CompareString(System.Text.Encoding.Default.GetString(ASPSAPC, 0, lengths), "", false) == 0;
-							if (OS)
+							EC = SSEndpointReader.Read(KeihinData, 20, out lengths);
+							if (Operators.CompareString(System.Text.Encoding.Default.GetString(KeihinData, 0, lengths), "", false) == 0)
 							{
 							}
 							else
 							{
-								RT = Operators.CompareString(Label89.Text, BitConverter.ToString(ASPSAPC).Replace(" - ", string.Empty), false) != 0;
-								if (RT)
+								if (Operators.CompareString(Label89.Text, BitConverter.ToString(KeihinData).Replace(" - ", string.Empty), false) != 0)
 								{
-									Label89.Text = BitConverter.ToString(ASPSAPC).Replace("-", string.Empty);
+									Label89.Text = BitConverter.ToString(KeihinData).Replace("-", string.Empty);
 								}
 							}
-							TN = MyUsbDevice != null;
-							if (TN)
+							if (MyUsbDevice != null)
 							{
-								NO = MyUsbDevice.IsOpen;
-								if (NO)
+								if (MyUsbDevice.IsOpen)
 								{
 									MyUsbDevice.Close();
 								}
@@ -987,8 +829,8 @@ namespace 家庭用コントローラー変換器
 							framememory = 0;
 						}
 					}
-					wooper = false;
-					wooperlooper = "0";
+					threadbusy = false;
+					threadbusysign = "0";
 				}
 				else
 				{
@@ -997,8 +839,8 @@ namespace 家庭用コントローラー変換器
 			catch (Win32Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				wooper = false;
-				wooperlooper = "0";
+				threadbusy = false;
+				threadbusysign = "0";
 				// The device the failed pass opened is closed before the reset opens the adapters.
 				if (!(MyUsbDevice == null) && MyUsbDevice.IsOpen) MyUsbDevice.Close();
 				// Any of the three caught errors switches ComboBox6 and waits 200 ms. It then
@@ -1037,7 +879,7 @@ namespace 家庭用コントローラー変換器
 				UsbSetupPacket ResetSendPacket = new UsbSetupPacket(0x40, 0x09, 0x301, 0, 2);
 				// This reset report carries zeros for rumble, stick and motor speed, and 0xFF for
 				// both BCD pairs. That is the same value the main path uses for inputs above 999.
-				byte[] MAXUslp2 = new byte[] { 0x00, 0x00, 0x00, 0x00, 0xff, 0xff, 0xff, 0xff };
+				byte[] ResetReport = new byte[] { 0x00, 0x00, 0x00, 0x00, 0xff, 0xff, 0xff, 0xff };
 				MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
 				if ((MyUsbDevice == null))
 				{
@@ -1046,7 +888,7 @@ namespace 家庭用コントローラー変換器
 				{
 					if (!DisablePS2USBFeedbackToolStripMenuItem.Checked)
 					{
-						MyUsbDevice.ControlTransfer(ref ResetSendPacket, MAXUslp2, MAXUslp2.Length, out bytesWritten);
+						MyUsbDevice.ControlTransfer(ref ResetSendPacket, ResetReport, ResetReport.Length, out bytesWritten);
 					}
 					if (!(MyUsbDevice == null))
 					{
@@ -1065,8 +907,8 @@ namespace 家庭用コントローラー変換器
 			catch (NullReferenceException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				wooper = false;
-				wooperlooper = "0";
+				threadbusy = false;
+				threadbusysign = "0";
 				if (!(MyUsbDevice == null) && MyUsbDevice.IsOpen) MyUsbDevice.Close();
 				ComboBox6.Text = "PS1/N64/SS/DC";
 				System.Threading.Thread.Sleep(200);
@@ -1099,7 +941,7 @@ namespace 家庭用コントローラー変換器
 				}
 				OpenFinder = new UsbDeviceFinder(0x0AE4, 0x0005);
 				UsbSetupPacket ResetSendPacket = new UsbSetupPacket(0x40, 0x09, 0x301, 0, 2);
-				byte[] MAXUslp2 = new byte[] { 0x00, 0x00, 0x00, 0x00, 0xff, 0xff, 0xff, 0xff };
+				byte[] ResetReport = new byte[] { 0x00, 0x00, 0x00, 0x00, 0xff, 0xff, 0xff, 0xff };
 				MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
 				if ((MyUsbDevice == null))
 				{
@@ -1108,7 +950,7 @@ namespace 家庭用コントローラー変換器
 				{
 					if (!DisablePS2USBFeedbackToolStripMenuItem.Checked)
 					{
-						MyUsbDevice.ControlTransfer(ref ResetSendPacket, MAXUslp2, MAXUslp2.Length, out bytesWritten);
+						MyUsbDevice.ControlTransfer(ref ResetSendPacket, ResetReport, ResetReport.Length, out bytesWritten);
 					}
 					if (!(MyUsbDevice == null))
 					{
@@ -1125,8 +967,8 @@ namespace 家庭用コントローラー変換器
 			catch (InvalidCastException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				wooper = false;
-				wooperlooper = "0";
+				threadbusy = false;
+				threadbusysign = "0";
 				if (!(MyUsbDevice == null) && MyUsbDevice.IsOpen) MyUsbDevice.Close();
 				ComboBox6.Text = "PS1/N64/SS/DC";
 				System.Threading.Thread.Sleep(200);
@@ -1159,7 +1001,7 @@ namespace 家庭用コントローラー変換器
 				}
 				OpenFinder = new UsbDeviceFinder(0x0AE4, 0x0005);
 				UsbSetupPacket ResetSendPacket = new UsbSetupPacket(0x40, 0x09, 0x301, 0, 2);
-				byte[] MAXUslp2 = new byte[] { 0x00, 0x00, 0x00, 0x00, 0xff, 0xff, 0xff, 0xff };
+				byte[] ResetReport = new byte[] { 0x00, 0x00, 0x00, 0x00, 0xff, 0xff, 0xff, 0xff };
 				MyUsbDevice = UsbDevice.OpenUsbDevice(OpenFinder);
 				if ((MyUsbDevice == null))
 				{
@@ -1168,7 +1010,7 @@ namespace 家庭用コントローラー変換器
 				{
 					if (!DisablePS2USBFeedbackToolStripMenuItem.Checked)
 					{
-						MyUsbDevice.ControlTransfer(ref ResetSendPacket, MAXUslp2, MAXUslp2.Length, out bytesWritten);
+						MyUsbDevice.ControlTransfer(ref ResetSendPacket, ResetReport, ResetReport.Length, out bytesWritten);
 					}
 					if (!(MyUsbDevice == null))
 					{

@@ -30,7 +30,7 @@ namespace 家庭用コントローラー変換器
         /// Fields typed object hold boxed values. Each read needs a cast or a runtime conversion,
         /// and one that was never assigned is null rather than zero.
         /// </summary>
-        private object wooperlooper;
+        private object threadbusysign;
         /// <summary>
         /// The shock and workframe fields come in plain, Left and Right forms, so each side can
         /// carry its own value next to the combined one.
