@@ -171,7 +171,7 @@ namespace 家庭用コントローラー変換器
             // DrawImage with three points maps them to the upper-left, upper-right and lower-left
             // corners of the image, in that order. Swapping A and B would mirror the needle
             // instead of rotating it.
-            var pts = new[] { new PointF(xx, yy), new PointF((float)A_x, (float)A_y), new PointF((float)B_x, (float)B_y) };
+            var pts = new[] { new PointF(xx, yy), new PointF(A_x, A_y), new PointF(B_x, B_y) };
             newImage_graphics.DrawImage(buf, pts); // 描画
             // The source bitmap, the Graphics and the bitmap the picture box showed before are
             // disposed here. newImage is not disposed, because the picture box keeps displaying it.

@@ -8,16 +8,16 @@ namespace 家庭用コントローラー変換器
             ComboBox6.Text = "PS1/N64/SS/DC";
             global::System.Threading.Thread.Sleep(200);
             var myUsbDeviceFinder = new global::LibUsbDotNet.Main.UsbDeviceFinder(2788, 4);
-            byte[] ba = new byte[] { 1, 0 };
-            byte[] ba_2 = new byte[] { 2, 0 };
-            byte[] ba_3 = new byte[] { 3, 0 };
+            byte[] data_off = new byte[] { 1, 0 };
+            byte[] data_def = new byte[] { 2, 0 };
+            byte[] data_cfg = new byte[] { 3, 0 };
             var mypsp = new global::LibUsbDotNet.Main.UsbSetupPacket(65, 9, 513, 0, 2);
             global::LibUsbDotNet.UsbDevice myUsbDevice = global::LibUsbDotNet.UsbDevice.OpenUsbDevice(myUsbDeviceFinder);
             if (myUsbDevice != null)
             {
-                myUsbDevice.ControlTransfer(ref mypsp, ba_3, ba_3.Length, out int ls);
-                myUsbDevice.ControlTransfer(ref mypsp, ba, ba.Length, out ls);
-                myUsbDevice.ControlTransfer(ref mypsp, ba_2, ba_2.Length, out ls);
+                myUsbDevice.ControlTransfer(ref mypsp, data_cfg, data_cfg.Length, out int length);
+                myUsbDevice.ControlTransfer(ref mypsp, data_off, data_off.Length, out length);
+                myUsbDevice.ControlTransfer(ref mypsp, data_def, data_def.Length, out length);
                 if (myUsbDevice != null)
                 {
                     if (myUsbDevice.IsOpen)
@@ -27,13 +27,13 @@ namespace 家庭用コントローラー変換器
                 }
             }
 
-            var myUsbDeviceFinder_3 = new global::LibUsbDotNet.Main.UsbDeviceFinder(2788, 5);
-            var mypsp_2 = new global::LibUsbDotNet.Main.UsbSetupPacket(0x40, 9, 769, 0, 2);
-            byte[] ba_4 = new byte[] { 0x0, 0x0, 0x0, 0x0, 0xFF, 0xFF, 0xFF, 0xFF };
-            myUsbDevice = global::LibUsbDotNet.UsbDevice.OpenUsbDevice(myUsbDeviceFinder_3);
+            var myUsbDeviceFinder2 = new global::LibUsbDotNet.Main.UsbDeviceFinder(2788, 5);
+            var mypsp2 = new global::LibUsbDotNet.Main.UsbSetupPacket(0x40, 9, 769, 0, 2);
+            byte[] cmdData = new byte[] { 0x0, 0x0, 0x0, 0x0, 0xFF, 0xFF, 0xFF, 0xFF };
+            myUsbDevice = global::LibUsbDotNet.UsbDevice.OpenUsbDevice(myUsbDeviceFinder2);
             if (myUsbDevice != null)
             {
-                myUsbDevice.ControlTransfer(ref mypsp_2, ba_4, ba_4.Length, out int ls_2);
+                myUsbDevice.ControlTransfer(ref mypsp2, cmdData, cmdData.Length, out int length);
                 if (myUsbDevice is object)
                 {
                     if (myUsbDevice.IsOpen)
@@ -59,10 +59,9 @@ namespace 家庭用コントローラー変換器
 
         private void Button3_Click(object sender, global::System.EventArgs e)
         {
-            var X = global::System.Windows.Forms.MessageBox.Show("コントローラーの調整を開始しますか？\r\nDo you want to start calibrating the DGOC-44?", "DGOC-44 Calibrate", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Asterisk, global::System.Windows.Forms.MessageBoxDefaultButton.Button1);
-            if (X == global::System.Windows.Forms.DialogResult.Yes)
+            if (global::System.Windows.Forms.MessageBox.Show("コントローラーの調整を開始しますか？\r\nDo you want to start calibrating the DGOC-44?", "DGOC-44 Calibrate", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Asterisk, global::System.Windows.Forms.MessageBoxDefaultButton.Button1) == global::System.Windows.Forms.DialogResult.Yes)
             {
-                int s1 = 0, s8 = 0, s7 = 0, s6 = 0, s5 = 0, s4 = 0, s3 = 0, s2 = 0, s1_2 = 0, sr = 0;
+                int sEB = 0, s8 = 0, s7 = 0, s6 = 0, s5 = 0, s4 = 0, s3 = 0, s2 = 0, s1 = 0, sr = 0;
                 int zero = 0, ss1 = 0, ss2 = 0, ss3 = 0, ss4 = 0, ss5 = 0;
                 if (RadioButton1.Checked)
                 {
@@ -88,7 +87,7 @@ namespace 家庭用コントローラー変換器
                     Label73.Text = "○";
                     Label74.Text = "□";
                     _ = global::System.Windows.Forms.MessageBox.Show("ブレーキレバーを非常の最大位置においてOKを押して下さい\r\nMaximize the brake handle and press OK", "DGOC-44 Calibrate");
-                    s1 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1101.Text);
+                    sEB = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1101.Text);
                     Label60.Text = "■";
                     Label61.Text = "●";
                     Label62.Text = "●";
@@ -117,7 +116,7 @@ namespace 家庭用コントローラー変換器
                     s2 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1101.Text);
                     Label72.Text = "●";
                     _ = global::System.Windows.Forms.MessageBox.Show("ブレーキレバーを一の位置においてOKを押して下さい\r\nSet the brake handle to 1 and press OK.", "DGOC-44 Calibrate");
-                    s1_2 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1101.Text);
+                    s1 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1101.Text);
                     Label73.Text = "●";
                     _ = global::System.Windows.Forms.MessageBox.Show("ブレーキレバーを解除位置においてOKを押して下さい\r\nRelease the brake handle and press OK.", "DGOC-44 Calibrate");
                     sr = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1101.Text);
@@ -165,7 +164,7 @@ namespace 家庭用コントローラー変換器
                     Label73.Text = "○";
                     Label74.Text = "□";
                     _ = global::System.Windows.Forms.MessageBox.Show("ブレーキレバーを非常の最大位置においてOKを押して下さい\r\nMaximize the brake handle and press OK", "DGOC-44 Calibrate");
-                    s1 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1003.Text);
+                    sEB = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1003.Text);
                     Label60.Text = "■";
                     Label61.Text = "●";
                     Label62.Text = "●";
@@ -194,7 +193,7 @@ namespace 家庭用コントローラー変換器
                     s2 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1003.Text);
                     Label72.Text = "●";
                     _ = global::System.Windows.Forms.MessageBox.Show("ブレーキレバーを一の位置においてOKを押して下さい\r\nSet the brake handle to 1 and press OK.", "DGOC-44 Calibrate");
-                    s1_2 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1003.Text);
+                    s1 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1003.Text);
                     Label73.Text = "●";
                     _ = global::System.Windows.Forms.MessageBox.Show("ブレーキレバーを解除位置においてOKを押して下さい\r\nRelease the brake handle and press OK.", "DGOC-44 Calibrate");
                     sr = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Label1003.Text);
@@ -221,7 +220,7 @@ namespace 家庭用コントローラー変換器
 
                 var myRegKey = global::Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\RenriLix.Lab\\ControllerConverter\\");
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB0", sr);
-                My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB1", s1_2);
+                My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB1", s1);
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB2", s2);
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB3", s3);
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB4", s4);
@@ -229,8 +228,7 @@ namespace 家庭用コントローラー変換器
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB6", s6);
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB7", s7);
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB8", s8);
-                My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB9", s1);
-                My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB9", s1);
+                My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXB9", sEB);
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXP0", zero);
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXP1", ss1);
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "AXP2", ss2);

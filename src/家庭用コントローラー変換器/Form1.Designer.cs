@@ -852,17 +852,17 @@ namespace 家庭用コントローラー変換器
 			// Registry.GetValue returns null when the key is missing, and the default passed here
 			// is also null. A first run with no saved settings therefore reaches the final else
 			// branches below.
-			object objectValue = RuntimeHelpers.GetObjectValue(家庭用コントローラー変換器.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "LG", null));
-			object objectValue2 = RuntimeHelpers.GetObjectValue(家庭用コントローラー変換器.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "DisableUSBFB", null));
+			object lg = RuntimeHelpers.GetObjectValue(家庭用コントローラー変換器.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "LG", null));
+			object disableUSBFB = RuntimeHelpers.GetObjectValue(家庭用コントローラー変換器.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\RenriLix.Lab\\ControllerConverter", "DisableUSBFB", null));
 			// LG selects the language. Only the value 2 chooses English. A value of 1, a missing
 			// value, or anything else falls back to Japanese.
-			if (Operators.ConditionalCompareObjectEqual(objectValue, 1, false))
+			if (Operators.ConditionalCompareObjectEqual(lg, 1, false))
 			{
 				// The menu click handler is reused, with the load event's sender and args, so
 				// startup applies the language through the same path as a user's menu choice.
 				this.日本語JAToolStripMenuItem_Click(RuntimeHelpers.GetObjectValue(sender), e);
 			}
-			else if (Operators.ConditionalCompareObjectEqual(objectValue, 2, false))
+			else if (Operators.ConditionalCompareObjectEqual(lg, 2, false))
 			{
 				this.EnglishENToolStripMenuItem_Click(RuntimeHelpers.GetObjectValue(sender), e);
 			}
@@ -872,11 +872,11 @@ namespace 家庭用コントローラー変換器
 			}
 			// DisableUSBFB is compared as the text "True" or "False". Any other value, or no value
 			// at all, leaves the menu item unchecked.
-			if (Operators.ConditionalCompareObjectEqual(objectValue2, "True", false))
+			if (Operators.ConditionalCompareObjectEqual(disableUSBFB, "True", false))
 			{
 				this.DisablePS2USBFeedbackToolStripMenuItem.Checked = true;
 			}
-			else if (Operators.ConditionalCompareObjectEqual(objectValue2, "False", false))
+			else if (Operators.ConditionalCompareObjectEqual(disableUSBFB, "False", false))
 			{
 				this.DisablePS2USBFeedbackToolStripMenuItem.Checked = false;
 			}

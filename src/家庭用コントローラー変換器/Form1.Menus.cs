@@ -26,7 +26,6 @@ namespace 家庭用コントローラー変換器
 
         private void Form2_FormClosed(object sender, FormClosedEventArgs e)
         {
-            var f2 = (Form2)sender;
         }
 
         private void AboutConverterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -40,7 +39,6 @@ namespace 家庭用コントローラー変換器
 
         private void Form3_FormClosed(object sender, FormClosedEventArgs e)
         {
-            var f3 = (Form3)sender;
         }
 
         private void WinJoystickToolStripMenuItem_Click(object sender, EventArgs e)

@@ -9,11 +9,9 @@ namespace 家庭用コントローラー変換器
     {
         private void Button1_Click_1(object sender, EventArgs e)
         {
-            var d = MessageBox.Show("既に保存されている値が上書きされます。保存しますか？\r\nThe existing value will be erased. Do you want to overwrite it?", "コントローラー設定保存確認", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-            var f = d == DialogResult.Yes;
-            if (f)
+            if (MessageBox.Show("既に保存されている値が上書きされます。保存しますか？\r\nThe existing value will be erased. Do you want to overwrite it?", "コントローラー設定保存確認", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                var n = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\RenriLix.Lab\ControllerConverter\");
+                var rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\RenriLix.Lab\ControllerConverter\");
                 MyProject.Computer.Registry.SetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N1", ComboBox7.Text);
                 MyProject.Computer.Registry.SetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N2", ComboBox8.Text);
                 MyProject.Computer.Registry.SetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N3", ComboBox9.Text);
@@ -52,106 +50,103 @@ namespace 家庭用コントローラー変換器
                 MyProject.Computer.Registry.SetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exA", ComboBox27.Text);
                 MyProject.Computer.Registry.SetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exH", ComboBox28.Text);
                 MyProject.Computer.Registry.SetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exP", ComboBox29.Text);
-                n.Close();
+                rk.Close();
             }
         }
 
         private void Button2_Click(object sender, EventArgs e)
         {
-            var d = Operators.CompareString(ComboBox51.Text, "A", false) == 0 & Operators.CompareString(ComboBox52.Text, "U", false) == 0 & Operators.CompareString(ComboBox53.Text, "T", false) == 0 & Operators.CompareString(ComboBox54.Text, "O", false) == 0;
-            if (d)
+            if (Operators.CompareString(ComboBox51.Text, "A", false) == 0 & Operators.CompareString(ComboBox52.Text, "U", false) == 0 & Operators.CompareString(ComboBox53.Text, "T", false) == 0 & Operators.CompareString(ComboBox54.Text, "O", false) == 0)
             {
                 Label2.Text = "イースターエッグ発掘したにゃ★";
             }
 
-            var f = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "SE", null);
-            var m = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N1", null);
-            var o = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N2", null);
-            var x = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N3", null);
-            var ar = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N4", null);
-            var @as = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "M1", null);
-            var by = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "M2", null);
-            var @do = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "M3", null);
-            var ee = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "PF", null);
-            var ef = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "SW", null);
-            var eg = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "DN", null);
-            var eh = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "AD", null);
-            var ei = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BA", null);
-            var ej = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BB", null);
-            var ek = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BC", null);
-            var el = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BT", null);
-            var em = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BL", null);
-            var en = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KA", null);
-            var eo = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KB", null);
-            var ep = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KC", null);
-            var eq = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KD", null);
-            var er = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KT", null);
-            var es = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KL", null);
-            var et = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "CM", null);
-            var eu = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "SL", null);
-            var ev = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "SP", null);
-            var ew = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "PI", null);
-            var ex = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "AXR1", null);
-            var ey = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "AXR2", null);
-            var ez = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "PUSH", null);
-            var fa = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exU", null);
-            var fb = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exD", null);
-            var fc = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exL", null);
-            var fd = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exR", null);
-            var fe = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exV", null);
-            var ff = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exA", null);
-            var fg = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exH", null);
-            var fh = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exP", null);
-            var fi = Operators.ConditionalCompareObjectEqual(eh, "ZKNS-00X SW/PS", false);
-            if (fi)
+            var se = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "SE", null);
+            var n1 = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N1", null);
+            var n2 = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N2", null);
+            var n3 = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N3", null);
+            var n4 = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "N4", null);
+            var m1 = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "M1", null);
+            var m2 = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "M2", null);
+            var m3 = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "M3", null);
+            var pf = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "PF", null);
+            var sw = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "SW", null);
+            var dn = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "DN", null);
+            var ad = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "AD", null);
+            var ba = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BA", null);
+            var bb = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BB", null);
+            var bc = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BC", null);
+            var bt = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BT", null);
+            var bl = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "BL", null);
+            var ka = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KA", null);
+            var kb = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KB", null);
+            var kc = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KC", null);
+            var kd = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KD", null);
+            var kt = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KT", null);
+            var kl = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "KL", null);
+            var cm = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "CM", null);
+            var sl = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "SL", null);
+            var sp = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "SP", null);
+            var pi = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "PI", null);
+            var axr1 = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "AXR1", null);
+            var axr2 = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "AXR2", null);
+            var push = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "PUSH", null);
+            var exU = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exU", null);
+            var exD = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exD", null);
+            var exL = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exL", null);
+            var exR = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exR", null);
+            var exV = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exV", null);
+            var exA = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exA", null);
+            var exH = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exH", null);
+            var exP = MyProject.Computer.Registry.GetValue(@"HKEY_CURRENT_USER\Software\RenriLix.Lab\ControllerConverter", "exP", null);
+            if (Operators.ConditionalCompareObjectEqual(ad, "ZKNS-00X SW/PS", false))
             {
-                eh = "ZUIKI Mascon";
+                ad = "ZUIKI Mascon";
             }
 
-            ノッチテストToolStripMenuItem.Checked = Conversions.ToBoolean(f);
-            ComboBox7.Text = Conversions.ToString(m);
-            ComboBox8.Text = Conversions.ToString(o);
-            ComboBox9.Text = Conversions.ToString(x);
-            ComboBox10.Text = Conversions.ToString(ar);
-            ComboBox11.Text = Conversions.ToString(@as);
-            ComboBox12.Text = Conversions.ToString(by);
-            ComboBox13.Text = Conversions.ToString(@do);
-            ComboBox14.Text = Conversions.ToString(ee);
-            ComboBox5.Text = Conversions.ToString(ef);
-            ComboBox1.Text = Conversions.ToString(eg);
-            ComboBox6.Text = Conversions.ToString(eh);
-            ComboBox22.Text = Conversions.ToString(ei);
-            ComboBox23.Text = Conversions.ToString(ej);
-            ComboBox24.Text = Conversions.ToString(ek);
-            ComboBox21.Text = Conversions.ToString(el);
-            ComboBox20.Text = Conversions.ToString(em);
-            ComboBox51.Text = Conversions.ToString(en);
-            ComboBox52.Text = Conversions.ToString(eo);
-            ComboBox53.Text = Conversions.ToString(ep);
-            ComboBox54.Text = Conversions.ToString(eq);
-            ComboBox55.Text = Conversions.ToString(er);
-            ComboBox56.Text = Conversions.ToString(es);
-            ComboBox19.Text = Conversions.ToString(et);
-            ComboBox2.Text = Conversions.ToString(eu);
-            ComboBox3.Text = Conversions.ToString(ev);
-            ComboBox4.Text = Conversions.ToString(ew);
-            RadioButton1.Checked = Conversions.ToBoolean(ex);
-            RadioButton2.Checked = Conversions.ToBoolean(ey);
-            ComboBox17.Text = Conversions.ToString(fa);
-            ComboBox18.Text = Conversions.ToString(fb);
-            ComboBox16.Text = Conversions.ToString(fc);
-            ComboBox25.Text = Conversions.ToString(fd);
-            ComboBox26.Text = Conversions.ToString(fe);
-            ComboBox27.Text = Conversions.ToString(ff);
-            ComboBox28.Text = Conversions.ToString(fg);
-            ComboBox29.Text = Conversions.ToString(fh);
-            var fj = Operators.ConditionalCompareObjectEqual(ez, "", false);
-            if (fj)
+            ノッチテストToolStripMenuItem.Checked = Conversions.ToBoolean(se);
+            ComboBox7.Text = Conversions.ToString(n1);
+            ComboBox8.Text = Conversions.ToString(n2);
+            ComboBox9.Text = Conversions.ToString(n3);
+            ComboBox10.Text = Conversions.ToString(n4);
+            ComboBox11.Text = Conversions.ToString(m1);
+            ComboBox12.Text = Conversions.ToString(m2);
+            ComboBox13.Text = Conversions.ToString(m3);
+            ComboBox14.Text = Conversions.ToString(pf);
+            ComboBox5.Text = Conversions.ToString(sw);
+            ComboBox1.Text = Conversions.ToString(dn);
+            ComboBox6.Text = Conversions.ToString(ad);
+            ComboBox22.Text = Conversions.ToString(ba);
+            ComboBox23.Text = Conversions.ToString(bb);
+            ComboBox24.Text = Conversions.ToString(bc);
+            ComboBox21.Text = Conversions.ToString(bt);
+            ComboBox20.Text = Conversions.ToString(bl);
+            ComboBox51.Text = Conversions.ToString(ka);
+            ComboBox52.Text = Conversions.ToString(kb);
+            ComboBox53.Text = Conversions.ToString(kc);
+            ComboBox54.Text = Conversions.ToString(kd);
+            ComboBox55.Text = Conversions.ToString(kt);
+            ComboBox56.Text = Conversions.ToString(kl);
+            ComboBox19.Text = Conversions.ToString(cm);
+            ComboBox2.Text = Conversions.ToString(sl);
+            ComboBox3.Text = Conversions.ToString(sp);
+            ComboBox4.Text = Conversions.ToString(pi);
+            RadioButton1.Checked = Conversions.ToBoolean(axr1);
+            RadioButton2.Checked = Conversions.ToBoolean(axr2);
+            ComboBox17.Text = Conversions.ToString(exU);
+            ComboBox18.Text = Conversions.ToString(exD);
+            ComboBox16.Text = Conversions.ToString(exL);
+            ComboBox25.Text = Conversions.ToString(exR);
+            ComboBox26.Text = Conversions.ToString(exV);
+            ComboBox27.Text = Conversions.ToString(exA);
+            ComboBox28.Text = Conversions.ToString(exH);
+            ComboBox29.Text = Conversions.ToString(exP);
+            if (Operators.ConditionalCompareObjectEqual(push, "", false))
             {
-                ez = "PRESS";
+                push = "PRESS";
             }
 
-            ComboBox15.Text = Conversions.ToString(ez);
+            ComboBox15.Text = Conversions.ToString(push);
         }
 
         private void PSELECOMToolStripMenuItem_Click(object sender, EventArgs e)

@@ -53,8 +53,7 @@ public class Form3 : Form
         // disposing is false (the finalizer path), managed components are not touched.
         try
         {
-            bool flag = disposing && components != null;
-            if (flag)
+            if (disposing && components != null)
                 components.Dispose();
         }
         finally
